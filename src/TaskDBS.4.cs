@@ -593,7 +593,7 @@ namespace WinTaskGen_Advenced_v5._4
                 TSL.Add(sCmd);
 
                 //Macro("LBL") Command Position Change
-                if (ProcTask.Procedure[ProcNo].TaskInfo[m].Command == _TaskCommand.MAC)
+                if (ProcTask.Procedure[ProcNo].TaskInfo[m].Command == _ProcCommand.MAC)
                 {
                     this.ConvertLblToPosition(ProcTask, ref TSL, ProcTask.Procedure[ProcNo].TaskInfo[m].Parameter);
                 }
@@ -904,7 +904,7 @@ namespace WinTaskGen_Advenced_v5._4
                             return i;
                         break;
                     case 1:
-                        if (ProcTask.Variable[i].VarType == _VariableType.S
+                        if (ProcTask.Variable[i].VarType == _VariableType.String
                             && ProcTask.Variable[i].VarName.Trim() == nStr)
                             return i;
                         break;

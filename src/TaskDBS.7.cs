@@ -64,6 +64,11 @@ namespace WinTaskGen_Advenced_v5._4 {
             LBL = 0x22    // label
         }
 
+        public enum _eFreeTaskInputType : int {
+            GSHFType_Time_Long = 0x3,
+            GSHFType_Time_Short = 0x4
+        }
+
         public enum _ProcCommand : int {
             MAC = 0x0,
             LST = 0x1,

@@ -230,7 +230,7 @@ namespace WinTaskGen_Advenced_v5._4
         /// ignored. When top is true, the message panel is shown, the form stays topmost and the
         /// clock stops.
         /// </summary>
-        private void CommWaitting(bool Waitting, bool top)
+        private void CommWaitting(bool Waitting, bool top = false)
         {
             panMsg.Visible = top;
             gbxComport.Enabled = !Waitting;
