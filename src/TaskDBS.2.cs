@@ -209,8 +209,8 @@ namespace WinTaskGen_Advenced_v5._4
         }
 
         /// <summary>
-        /// Declares a data form: columns 3-10 name, column 12 type D or T. Fields for it come later
-        /// from the FORMFILE section and are matched by this trimmed name.
+        /// Declares a data form: columns 3-10 name, column 12 type D or T, 14-18 max records. Fields
+        /// for it come later from the FORMFILE section and are matched by this trimmed name.
         /// </summary>
         private bool AnalysisDataForm(string Variable,ref _ProcTask ProcTask)
         {
@@ -218,20 +218,21 @@ namespace WinTaskGen_Advenced_v5._4
             bool Result = true;
             _DataStruc stDataStru = new _DataStruc();
 
-            string[] sSplit = new string[3];
+            string[] sSplit = new string[4];
 
-            if (stmp.Length < 13)
+            if (stmp.Length < 19)
             {
-                stmp = stmp + new String(' ', 13 - stmp.Length);
+                stmp = stmp + new String(' ', 19 - stmp.Length);
             }
-            else if (stmp.Length > 13)
+            else if (stmp.Length > 19)
             {
-                stmp = stmp.Substring(0, 13);
+                stmp = stmp.Substring(0, 19);
             }
 
             sSplit[0] = stmp.Substring(0, 2);
             sSplit[1] = stmp.Substring(3, 8);
             sSplit[2] = stmp.Substring(12, 1);
+            sSplit[3] = stmp.Substring(14, 5);
 
             if (sSplit[2].ToUpper() != "D" && sSplit[2].ToUpper() != "T")
             {
@@ -244,6 +245,7 @@ namespace WinTaskGen_Advenced_v5._4
                 // to add to.
                 stDataStru.Initialize();
                 stDataStru.StrucName = sSplit[1].Trim();
+                stDataStru.MaxRecords = IsInteger(sSplit[3].Trim()) ? Int32.Parse(sSplit[3]) : 0;
                 if (sSplit[2].ToUpper() == "D")
                 {
                     stDataStru.StrucType = _DataType.D;

@@ -162,7 +162,7 @@ namespace WinTaskGen_Advenced_v5._4
                 // its width makes new string throw, because the count would be negative.
                 bf1 = ProcTask.Variable[i].VarName.Trim() + new string(' ', 8 - ProcTask.Variable[i].VarName.Trim().Length);
                 bf0 = bf0 + bf1 + " ";
-                bf0 = bf0 + ProcTask.Variable[i].VarType.ToString() + " ";
+                bf0 = bf0 + (ProcTask.Variable[i].VarType == _VariableType.String ? "C" : "N") + " ";
                 bf0 = bf0 + ProcTask.Variable[i].Length.ToString("00") + " ";
                 bf0 = bf0 + ProcTask.Variable[i].Decimal.ToString("0") + "  ";
                 bf1 = ProcTask.Variable[i].InitValue.Trim() + new string(' ', 32 - ProcTask.Variable[i].InitValue.Trim().Length);
@@ -214,7 +214,7 @@ namespace WinTaskGen_Advenced_v5._4
                 bf1 = ProcTask.Procedure[i].ProcName.Trim() + new string(' ', 8 - ProcTask.Procedure[i].ProcName.Trim().Length);
                 bf0 = bf0 + bf1 + " ";
                 bf0 = bf0 + ProcTask.Procedure[i].UDF.ToString("0") + " ";
-                bf0 = bf0 + ProcTask.Procedure[i].ProcedureType.ToString() + " ";
+                bf0 = bf0 + (ProcTask.Procedure[i].ProcedureType == _ProcedureType.Function ? "F" : "P") + " ";
                 bf1 = ProcTask.Procedure[i].Prompting.Trim() + new string(' ', 16 - ProcTask.Procedure[i].Prompting.Trim().Length);
                 bf0 += bf1;
                 xStr += bf0 + "\r\n";
@@ -253,28 +253,12 @@ namespace WinTaskGen_Advenced_v5._4
             bty = StrToByteArray(xStr);
             xStr = "";
 
-            // The first pass sizes the buffer. Each cell takes its length plus one for its 0x02,
-            // and each non-empty form adds one byte for a 0x03. The sum counts characters, so the
-            // copy below fits only when StrToByteArray gives one byte per character. With no
-            // tables, bbty stays empty and an empty TableInfo is written.
+            // The first pass pads the tables and sizes the buffer. Each cell takes its length plus
+            // one for its 0x02, and every form but the last adds one byte for a 0x03. The sum
+            // counts characters, so the copy below fits only when StrToByteArray gives one byte
+            // per character. With no tables, bbty stays empty and an empty TableInfo is written.
             bsum = 0;
             for (int i = 0; i < ProcTask.DataStruc.Count; i++)
-            {
-                if (ProcTask.DataStruc[i].Table.Count > 0)
-                {
-                    for (int ii = 0; ii < ProcTask.DataStruc[i].Table.Count; ii++)
-                    {
-                        bsum += ProcTask.DataStruc[i].Table[ii].Length + 1;
-                    }
-                    bsum += 1;
-                }
-            }
-            if (bsum > 0)
-            {
-                bbty = new byte[bsum];
-            }
-            bsum = 0;
-            for (int i=0; i < ProcTask.DataStruc.Count;i++ )
             {
                 if (ProcTask.DataStruc[i].Table.Count > 0)
                 {
@@ -292,16 +276,30 @@ namespace WinTaskGen_Advenced_v5._4
                     }
                     for (int ii = 0; ii < ProcTask.DataStruc[i].Table.Count; ii++)
                     {
+                        bsum += ProcTask.DataStruc[i].Table[ii].Length + 1;
+                    }
+                }
+            }
+            if (bsum > 0)
+            {
+                bbty = new byte[bsum + ProcTask.DataStruc.Count - 1];
+            }
+            bsum = 0;
+            for (int i=0; i < ProcTask.DataStruc.Count;i++ )
+            {
+                if (ProcTask.DataStruc[i].Table.Count > 0)
+                {
+                    for (int ii = 0; ii < ProcTask.DataStruc[i].Table.Count; ii++)
+                    {
                         byte[] cellBty = StrToByteArray(ProcTask.DataStruc[i].Table[ii]);
                         Array.Copy(cellBty, 0, bbty, bsum, cellBty.Length);
                         bsum += cellBty.Length;
                         bbty[bsum++] = 0x02;
                     }
                 }
-                // A 0x03 goes only between forms and never after the last one. It is written only
-                // while reserved room is left, which drops separators that belong to trailing
-                // empty forms. Those forms then keep whatever tables they already held when the
-                // data is loaded.
+                // A 0x03 goes only between forms and never after the last one. Room for it is
+                // reserved only when some form has rows, so a task without tables stores an empty
+                // TableInfo.
                 if (i != ProcTask.DataStruc.Count - 1)
                 {
                     if (bbty.Length > bsum)
@@ -453,13 +451,16 @@ namespace WinTaskGen_Advenced_v5._4
                                 {
                                     if (lbl.Position > LabelList[LabelList.Count - 1].Position)
                                     {
-                                        // This moves the new label in front of the last label of
-                                        // the same macro when its position is higher, so the
-                                        // labels of one macro are kept mostly in falling order of
-                                        // position. The labels are then inserted into the macro
-                                        // from the highest position down, so earlier inserts do
-                                        // not shift the positions of later ones.
-                                        LabelList.Insert(LabelList.Count - 1, lbl);
+                                        // This moves the new label in front of every label of
+                                        // the same macro with a lower position, so the labels of
+                                        // one macro are kept in falling order of position. The
+                                        // labels are then inserted into the macro from the
+                                        // highest position down, so earlier inserts do not shift
+                                        // the positions of later ones.
+                                        int at = LabelList.Count - 1;
+                                        while (at > 0 && LabelList[at - 1].Mac == lbl.Mac && LabelList[at - 1].Position < lbl.Position)
+                                            at--;
+                                        LabelList.Insert(at, lbl);
                                     }
                                     else
                                     {

@@ -49,7 +49,7 @@ namespace WinTaskGen_Advenced_v5._4
                 temp = temp + ProcTask.Variable[i].VarName.Trim();
                 temp += new string(' ', 8 - ProcTask.Variable[i].VarName.Trim().Length);
                 temp += " ";
-                temp += ProcTask.Variable[i].VarType.ToString() + " ";
+                temp += (ProcTask.Variable[i].VarType == _VariableType.String ? "C" : "N") + " ";
                 temp += ProcTask.Variable[i].Length.ToString("00") + " ";
                 temp += ProcTask.Variable[i].Decimal.ToString("0") + "  ";
                 temp += ProcTask.Variable[i].InitValue.Trim() +
@@ -135,7 +135,7 @@ namespace WinTaskGen_Advenced_v5._4
                 temp += new string(' ', 8 - ProcTask.Procedure[i].ProcName.Trim().Length);
                 temp += " ";
                 temp += ProcTask.Procedure[i].UDF.ToString("0") + " ";
-                temp += ProcTask.Procedure[i].ProcedureType.ToString() + " ";
+                temp += (ProcTask.Procedure[i].ProcedureType == _ProcedureType.Function ? "F" : "P") + " ";
                 temp += ProcTask.Procedure[i].Prompting.Trim();
                 temp += new string(' ', 16 - ProcTask.Procedure[i].Prompting.Trim().Length);
 
@@ -423,7 +423,7 @@ namespace WinTaskGen_Advenced_v5._4
                 if (temp1.Length < 32)
                     temp1 += new string(' ', 32 - temp1.Length);
 
-                temp = ProcTask.Variable[i].VarType.ToString()
+                temp = (ProcTask.Variable[i].VarType == _VariableType.String ? "C" : "N")
                     + " " + ProcTask.Variable[i].Length.ToString("00")
                     + " " + ProcTask.Variable[i].Decimal.ToString("0")
                     + "  " + temp1;
@@ -588,7 +588,7 @@ namespace WinTaskGen_Advenced_v5._4
                 sCmd.Initilize();
                 sCmd.Cmd = ProcTask.Procedure[ProcNo].TaskInfo[m].Command.ToString();
                 sCmd.idx = m + 1;
-                sCmd.CmdType = ProcTask.Procedure[ProcNo].ProcedureType.ToString();
+                sCmd.CmdType = (ProcTask.Procedure[ProcNo].ProcedureType == _ProcedureType.Function ? "F" : "P");
                 sCmd.Operand[0] = ProcTask.Procedure[ProcNo].TaskInfo[m].Parameter;
                 TSL.Add(sCmd);
 
@@ -795,7 +795,7 @@ namespace WinTaskGen_Advenced_v5._4
                 pcdTsl.Add(
                     PROC.Count.ToString("00000") + " "
                     + procName + " " + ProcTask.Procedure[m].UDF.ToString("0") + " "
-                    + ProcTask.Procedure[m].ProcedureType.ToString() + " " + (m + 2) + "." + prompt
+                    + (ProcTask.Procedure[m].ProcedureType == _ProcedureType.Function ? "F" : "P") + " " + (m + 2) + "." + prompt
                     );
 
                 for (int i = 0; i < PROC.Count; i++)

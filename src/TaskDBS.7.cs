@@ -572,11 +572,11 @@ namespace WinTaskGen_Advenced_v5._4 {
                 return "The parameter of this command can not be blank !!";
 
             // Operand2 must be "值變量", 否則回報錯誤
-            if (GetVariableType(ProcTask, Operand[1]) != "N") {
+            if (GetVariableType(ProcTask, Operand[1]) != "Numeric") {
                 return "Operand2 must be a Value variable type !!";
             }
             // Operand1 must be a numeric or "值變量"
-            if (GetVariableType(ProcTask, Operand[0]) != "N" && IsNumeric(Operand[0]) == false) {
+            if (GetVariableType(ProcTask, Operand[0]) != "Numeric" && IsNumeric(Operand[0]) == false) {
                 return "Operand1 must be a numeric or Value variable type !!";
             }
             return "";
@@ -604,11 +604,11 @@ namespace WinTaskGen_Advenced_v5._4 {
             if (Operand[0] == "" || Operand[1] == "")
                 return "The parameter of this command can not be blank !!";
             // The "*" wildcard is accepted here in place of a string variable.
-            if (GetVariableType(ProcTask, Operand[1]) != "C" && Operand[1] != "*") {
+            if (GetVariableType(ProcTask, Operand[1]) != "String" && Operand[1] != "*") {
                 return "Operand2 must be a string variable type !!";
             }
             //Operand1 must be a numeric or "variable"
-            if (GetVariableType(ProcTask, Operand[0]) != "N") {
+            if (GetVariableType(ProcTask, Operand[0]) != "Numeric") {
                 if (IsNumeric(Operand[0])) {
                     // IsNumeric can accept text such as decimals or out-of-range values that
                     // Convert.ToInt32 then rejects with an exception instead of an error message.
@@ -630,11 +630,11 @@ namespace WinTaskGen_Advenced_v5._4 {
                 return "The parameter of this command can not be blank !!";
 
             // Operand2 must be "字串變量", 否則回報錯誤
-            if (GetVariableType(ProcTask, Operand[1]) != "C" && Operand[1] != "*") {
+            if (GetVariableType(ProcTask, Operand[1]) != "String" && Operand[1] != "*") {
                 return "Operand2 must be a string variable type !!";
             }
             //Operand1 must be a numeric or "值變量"
-            if (GetVariableType(ProcTask, Operand[0]) != "N" && IsNumeric(Operand[0]) == false) {
+            if (GetVariableType(ProcTask, Operand[0]) != "Numeric" && IsNumeric(Operand[0]) == false) {
                 return "Operand1 must be a value variable type or numeric !!";
             }
             return "";
@@ -649,7 +649,7 @@ namespace WinTaskGen_Advenced_v5._4 {
             }
             // The keyword RECORDL is matched exactly and case-sensitively, in addition to number
             // and variable forms.
-            if (Operand[0] != "RECORDL" && GetVariableType(ProcTask, Operand[0]) != "N" && !IsNumeric(Operand[0])) {
+            if (Operand[0] != "RECORDL" && GetVariableType(ProcTask, Operand[0]) != "Numeric" && !IsNumeric(Operand[0])) {
                 return "Operand1 is not numeric or value variable type or [RECORDL] !!";
             }
             return "";
@@ -673,7 +673,7 @@ namespace WinTaskGen_Advenced_v5._4 {
                 return "The parameter of this command can not be blank !!";
             // A string variable or "*" passes unchanged. Anything else is treated as a literal and
             // wrapped in quotes.
-            if (GetVariableType(ProcTask, Operand[0]) != "C" && Operand[0] != "*") {
+            if (GetVariableType(ProcTask, Operand[0]) != "String" && Operand[0] != "*") {
                 // 2009.04.12 加入左右兩邊的 "" 符號
                 if (Operand[0].Substring(0, 1) != "\"") Operand[0] = "\"" + Operand[0];
                 if (Operand[0].Substring(Operand[0].Length - 1, 1) != "\"") Operand[0] += "\"";
@@ -687,10 +687,10 @@ namespace WinTaskGen_Advenced_v5._4 {
             if (Operand[0] == "" || Operand[1] == "")
                 return "The parameter of this command can not be blank !!";
 
-            if (GetVariableType(ProcTask, Operand[0]) != "N" && IsNumeric(Operand[0]) == false) {
+            if (GetVariableType(ProcTask, Operand[0]) != "Numeric" && IsNumeric(Operand[0]) == false) {
                 return "The Operand1 value must be a numeric or value variable type !!";
             }
-            if (GetVariableType(ProcTask, Operand[1]) != "C" && Operand[1] != "*") {
+            if (GetVariableType(ProcTask, Operand[1]) != "String" && Operand[1] != "*") {
                 // 2009.04.12 加入左右兩邊的 "" 符號
                 if (Operand[1].Substring(0, 1) != "\"") Operand[1] = "\"" + Operand[1];
                 if (Operand[1].Substring(Operand[1].Length - 1, 1) != "\"") Operand[1] += "\"";
@@ -707,11 +707,11 @@ namespace WinTaskGen_Advenced_v5._4 {
                 return "The parameter of this command can not be blank !!";
 
             // Operand2 must be "字串變量", 否則回報錯誤
-            if (GetVariableType(ProcTask, Operand[1]) != "C") {
+            if (GetVariableType(ProcTask, Operand[1]) != "String") {
                 return "The Operand1 value must be a string variable type !!";
             }
             //Operand1 must be a numeric or "變數"
-            if (GetVariableType(ProcTask, Operand[0]) != "N" && IsNumeric(Operand[0]) == false) {
+            if (GetVariableType(ProcTask, Operand[0]) != "Numeric" && IsNumeric(Operand[0]) == false) {
                 return "The Operand1 value must be a numeric or value variable type !!";
             }
             return "";
@@ -722,11 +722,11 @@ namespace WinTaskGen_Advenced_v5._4 {
                 return "The parameter of this command can not be blank !!";
 
             // Operand2 must be "Value變量", 否則回報錯誤
-            if (GetVariableType(ProcTask, Operand[1]) != "N") {
+            if (GetVariableType(ProcTask, Operand[1]) != "Numeric") {
                 return "The Operand1 value must be a value variable type !!";
             }
             // Operand1 must be a numeric or "Value變量"
-            if (GetVariableType(ProcTask, Operand[0]) != "N" && IsNumeric(Operand[0]) == false) {
+            if (GetVariableType(ProcTask, Operand[0]) != "Numeric" && IsNumeric(Operand[0]) == false) {
                 return "The Operand1 value must be a numeric or value variable type !!";
             }
             return "";
@@ -737,11 +737,11 @@ namespace WinTaskGen_Advenced_v5._4 {
                 return "The parameter of this command can not be blank !!";
 
             // Operand2 must be "Value變量", 否則回報錯誤
-            if (GetVariableType(ProcTask, Operand[1]) != "N") {
+            if (GetVariableType(ProcTask, Operand[1]) != "Numeric") {
                 return "The Operand2 value must be a value variable type !!";
             }
             // Operand1 must be a string or "字串變量"
-            if (GetVariableType(ProcTask, Operand[0]) != "C") {
+            if (GetVariableType(ProcTask, Operand[0]) != "String") {
                 // 2009.04.12 加入左右兩邊的 "" 符號
                 if (Operand[0].Substring(0, 1) != "\"") Operand[0] = "\"" + Operand[0];
                 if (Operand[0].Substring(Operand[0].Length - 1, 1) != "\"") Operand[0] += "\"";
