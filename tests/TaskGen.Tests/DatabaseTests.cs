@@ -71,5 +71,70 @@ namespace TaskGen.Tests
             Assert.True(m_Tasks.DeleteFreeTask(m_File, serNo));
             Assert.Equal(-1, m_Tasks.HasFreeTaskExist(m_File, "COUNT"));
         }
+
+        [Fact]
+        public void ProcTaskLifecycle()
+        {
+            int serNo = m_Tasks.AppendProcTask(m_File, "ORDERS", DateTime.Now);
+            Assert.True(serNo > 0);
+            Assert.Equal(-1, m_Tasks.AppendProcTask(m_File, "Orders", DateTime.Now));
+            Assert.Equal(0, m_Tasks.ChangeProcTaskName(m_File, "PICKING", DateTime.Now, serNo));
+
+            TaskDBS._ProcTask task = new TaskDBS._ProcTask();
+            task.Initialize();
+            task.SerNo = serNo;
+            task.ProjName = "PICKING";
+            task.Variable.Add(new TaskDBS._Variable { VarName = "QTY", VarType = TaskDBS._VariableType.Numeric, Length = 5, InitValue = "" });
+            task.Procedure.Add(new TaskDBS._ProceInfo { ProcName = "MAIN", Prompting = "Pick", TaskInfo = new List<TaskDBS._ProceTaskInfo>() });
+            Assert.True(m_Tasks.UpdateProceTask(m_File, task));
+
+            TaskDBS._ProcTask loaded = new TaskDBS._ProcTask();
+            loaded.Initialize();
+            m_Tasks.LoadProcTaskInfo(m_File, serNo, ref loaded);
+            Assert.Equal("PICKING", loaded.ProjName);
+            Assert.Equal("QTY", Assert.Single(loaded.Variable).VarName);
+            Assert.Equal("Pick", Assert.Single(loaded.Procedure).Prompting);
+
+            List<TaskDBS._ProcTask> all = new List<TaskDBS._ProcTask>();
+            m_Tasks.QueryProcTask(m_File, ref all);
+            Assert.Equal("PICKING", Assert.Single(all).ProjName);
+            Assert.Single(all[0].Variable);
+
+            Assert.True(m_Tasks.DeleteProcTask(m_File, serNo));
+            Assert.Equal(-1, m_Tasks.HasProcTaskExist(m_File, "PICKING"));
+        }
+
+        [Fact]
+        public void StartupRebuildKeepsSettingsAndTasksInOrder()
+        {
+            m_Tasks.UpdateComm(m_File, new[] { 0, 4, 3, 0, 2, 44, 0, 13, 10 });
+            foreach (string name in new[] { "FIRST", "SECOND", "THIRD" })
+                m_Tasks.AddFreeTask(m_File, name, DateTime.Now);
+            m_Tasks.DeleteFreeTask(m_File, m_Tasks.HasFreeTaskExist(m_File, "FIRST"));
+            m_Tasks.AddFreeTask(m_File, "FOURTH", DateTime.Now);
+            foreach (string name in new[] { "PB", "PA" })
+                m_Tasks.AppendProcTask(m_File, name, DateTime.Now);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "task.dat"), Path.Combine(m_Dir, "task.dat"));
+
+            using (frmInitialize splash = new frmInitialize())
+            {
+                FormDriver.Set(splash, "m_path", m_Dir);
+                FormDriver.Set(splash, "m_DevFile", m_File);
+                FormDriver.Set(splash, "m_BackFile", Path.Combine(m_Dir, "backup.tasks"));
+                FormDriver.Set(splash, "m_SourceFile", Path.Combine(m_Dir, "task.dat"));
+                FormDriver.Call(splash, "InspectDataBase");
+            }
+
+            int[] settings = new int[9];
+            m_Tasks.QueryComm(m_File, ref settings);
+            Assert.Equal(new[] { 0, 4, 3, 0, 2, 44, 0, 13, 10 }, settings);
+            List<TaskDBS._FreeTask> free = new List<TaskDBS._FreeTask>();
+            m_Tasks.QueryFreeTasks(m_File, ref free);
+            Assert.Equal(new[] { "SECOND", "THIRD", "FOURTH" }, free.ConvertAll(t => t.ProjName).ToArray());
+            List<TaskDBS._ProcTask> proc = new List<TaskDBS._ProcTask>();
+            m_Tasks.QueryProcTask(m_File, ref proc);
+            Assert.Equal(new[] { "PB", "PA" }, proc.ConvertAll(t => t.ProjName).ToArray());
+            Assert.False(File.Exists(Path.Combine(m_Dir, "backup.tasks")));
+        }
     }
 }
