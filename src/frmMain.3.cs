@@ -430,10 +430,11 @@ namespace WinTaskGen_Advenced_v5._4
             int baudrate = int.Parse(cbxBaudrate.Text);
             System.IO.Ports.Parity parity = (System.IO.Ports.Parity)ParityINX[cbxParity.SelectedIndex];
             int DataBits = int.Parse(cbxDataBits.Text);
-            // The stop-bits index is cast straight to StopBits, whose values are None=0, One=1,
-            // Two=2, OnePointFive=3. The default index 1 therefore means one stop bit. The combo
-            // items must stay in that enum order.
-            System.IO.Ports.StopBits stopBit = (System.IO.Ports.StopBits)cbxStopBits.SelectedIndex;
+            // Maps the stop-bits combo's index (None, One, OnePointFive, Two) to StopBits, whose
+            // values are None=0, One=1, Two=2, OnePointFive=3. The default index 1 therefore means
+            // one stop bit.
+            int[] StopBitsINX = new int[] { 0, 1, 3, 2 };
+            System.IO.Ports.StopBits stopBit = (System.IO.Ports.StopBits)StopBitsINX[cbxStopBits.SelectedIndex];
 
             m_TaskGen.SerialPortSetting(ComportNo, baudrate, parity, DataBits, stopBit);
         }
@@ -671,6 +672,7 @@ namespace WinTaskGen_Advenced_v5._4
                 item.SubItems.Add(txtFreeTask_ProjectName.Text.Trim());
                 item.SubItems.Add(dt.ToString("yyyy/MM/dd HH:mm:ss"));
                 item.SubItems.Add(sno.ToString());
+                btnFree_Delete.Enabled = lvwFree.Items.Count > 0 ? true : false;
                 lvwFree.Refresh();
                 item.Selected = true;
             }

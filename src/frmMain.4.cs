@@ -546,15 +546,15 @@ namespace WinTaskGen_Advenced_v5._4
                     gbxProc_ENA8.Enabled = item.Checked;
                     m_ProcTask.Barcode.BarCodeSetting.EANInfo.ReadEAN8Enable = item.Checked;
                     break;
-                case "chkSendEAN8CheckDigit":
+                case "chkProc_ENA8_SCD":
                     lblProc_ENA8_3.Enabled = item.Checked;
                     m_ProcTask.Barcode.BarCodeSetting.EANInfo.SendEAN8CheckDigit = item.Checked;
                     break;
-                case "chkEAN13Enable":
+                case "chkProc_ENA13_Enable":
                     gbxProc_ENA13.Enabled = item.Checked;
                     m_ProcTask.Barcode.BarCodeSetting.EANInfo.ReadEAN13Enable = item.Checked;
                     break;
-                case "chkSendEAN13CheckDigit":
+                case "chkProc_ENA13_SCD":
                     lblProc_ENA13_3.Enabled = item.Checked;
                     m_ProcTask.Barcode.BarCodeSetting.EANInfo.SendEAN13CheckDigit = item.Checked;
                     break;

@@ -341,13 +341,14 @@ namespace WinTaskGen_Advenced_v5._4
 
                     // Only -1 and -2 are handled here. On other results the download runs on, and
                     // the progress callback ends the wait state and reports the result.
-                    // CommWaitting(false, false) is not called in these two failure branches.
                     switch (m_TaskGen.DownloadTSL(fd.FileName, IsExistsProc))
                     {
                         case -1:
+                            CommWaitting(false, false);
                             MessageBox.Show("Port open failed !!", "System Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             break;
                         case -2:
+                            CommWaitting(false, false);
                             MessageBox.Show("File not found !!", "System Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             break;
                     }

@@ -92,7 +92,7 @@ namespace WinTaskGen_Advenced_v5._4
             chkProc_ENA8_Enable.Checked = barcode_setting.EANInfo.ReadEAN8Enable;
             chkProc_ENA8_SCD.Checked = barcode_setting.EANInfo.SendEAN8CheckDigit;
 
-            chkProc_ENA13_Enable.Checked = barcode_setting.EANInfo.SendEAN13CheckDigit;
+            chkProc_ENA13_Enable.Checked = barcode_setting.EANInfo.ReadEAN13Enable;
             chkProc_ENA13_SCD.Checked = barcode_setting.EANInfo.SendEAN13CheckDigit;
 
             // The add-on combo index is a 2-bit value: 2-digit add-on = 1, 5-digit = 2, both = 3,
@@ -139,9 +139,9 @@ namespace WinTaskGen_Advenced_v5._4
             // Codabar STSP values 6 to 10 map to combo indexes 0 to 4; any other value falls back
             // to index 0.
             if (barcode_setting.CODABARInfo.STSP >= 6 && barcode_setting.CODABARInfo.STSP <= 10)
-                cbxCodabar_STSP.SelectedIndex = (int)(barcode_setting.CODABARInfo.STSP - 6);
+                cbxProc_Coda_STSP.SelectedIndex = (int)(barcode_setting.CODABARInfo.STSP - 6);
             else
-                cbxCodabar_STSP.SelectedIndex = 0;
+                cbxProc_Coda_STSP.SelectedIndex = 0;
 
             chkProc_ITF25_Enable.Checked = barcode_setting.ITF25Info.ReadITF2Of5Enable;
             chkProc_ITF25_SCD.Checked = barcode_setting.ITF25Info.SendCheckDigit;

@@ -429,6 +429,7 @@ namespace WinTaskGen_Advenced_v5._4
 				else 
 				{
 					ToUpdateProcTaskInfo();
+					ShowColumn();
 				}
 			} 
 			else 
@@ -521,6 +522,7 @@ namespace WinTaskGen_Advenced_v5._4
 				else 
 				{
 					ToUpdateProcTaskInfo();
+					ShowColumn();
 				}
 			} 
 			else 

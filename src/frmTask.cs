@@ -1634,10 +1634,9 @@ namespace WinTaskGen_Advenced_v5._4
 				m_ProcTask.Procedure[m_Index].TaskInfo.RemoveAt(RN);
 				m_ProcTask.Procedure[m_Index].TaskInfo.Insert(RN, TaskInfo);
 				ToUpdateProcTaskInfo();
-				// Only the command and parameter columns are refreshed here; the hidden ComIndex
-				// column keeps the value it had before the change.
 				item.SubItems[1].Text = cbxCommand.Text.Trim();
 				item.SubItems[2].Text = Parameter;
+				item.SubItems[3].Text = cbxCommand.SelectedIndex.ToString();
 			}
 			else
 			{
