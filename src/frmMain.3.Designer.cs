@@ -936,8 +936,6 @@ namespace WinTaskGen_Advenced_v5._4
             this.cohFreeTask_DataCheck.Width = 200;
             this.cohFreeTask_InputModeNum.Text = "InputModeNum";
             this.cohFreeTask_InputModeNum.Width = 0;
-            this.bgwDevInfo.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwDevInfo_DoWork);
-            this.bgwDevInfo.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwDevInfo_RunWorkerCompleted);
         }
     }
 }

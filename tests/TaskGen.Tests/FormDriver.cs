@@ -20,14 +20,24 @@ namespace TaskGen.Tests
             }
         }
 
+        private static FieldInfo Field(object target, string name)
+        {
+            for (Type type = target.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Flags);
+                if (field != null)
+                    return field;
+            }
+        }
+
         public static T Get<T>(object target, string field)
         {
-            return (T)target.GetType().GetField(field, Flags).GetValue(target);
+            return (T)Field(target, field).GetValue(target);
         }
 
         public static void Set(object target, string field, object value)
         {
-            target.GetType().GetField(field, Flags).SetValue(target, value);
+            Field(target, field).SetValue(target, value);
         }
     }
 }
