@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WinTaskGen_Advenced_v5._4;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TaskGen.Tests
 {
@@ -19,11 +22,13 @@ namespace TaskGen.Tests
         public readonly frmMain Form;
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<object> Answers = new Queue<object>();
-        private readonly Timer m_Answer = new Timer { Interval = 50 };
+        private readonly System.Windows.Forms.Timer m_Answer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly SynchronizationContext m_Context = SynchronizationContext.Current;
 
         public MainWindow()
         {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "task.dat"), Path.Combine(Folder, "task.dat"), true);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             m_Answer.Tick += Answer;
             m_Answer.Start();
             Form = new frmMain();
@@ -49,7 +54,7 @@ namespace TaskGen.Tests
             {
                 Assert.True(DateTime.Now < end, "timed out");
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
+                Thread.Sleep(10);
             }
         }
 
@@ -83,6 +88,7 @@ namespace TaskGen.Tests
             Form.Close();
             Form.Dispose();
             m_Answer.Dispose();
+            SynchronizationContext.SetSynchronizationContext(m_Context);
             Directory.Delete(Path.Combine(Folder, "task"), true);
             File.Delete(Path.Combine(Folder, "task.dat"));
         }
