@@ -218,5 +218,25 @@ namespace TaskGen.Tests
             Assert.False(m_Main.Form.TopMost);
             Assert.False(m_Main.Get<Panel>("panMsg").Visible);
         }
+
+        [Fact]
+        public void FreeTaskIsEditedAndDownloaded()
+        {
+            Tab(1);
+            m_Main.Get<TextBox>("txtFreeTask_ProjectName").Text = "SCAN";
+            m_Main.Click("btnFree_Append");
+            m_Main.Get<TextBox>("txtFree_FieldName").Text = "ITEM";
+            m_Main.Get<TextBox>("txtFree_InputPrompt").Text = "Item";
+            m_Main.Click("btnFree_TaskAppend");
+            m_Main.Get<TextBox>("txtFree_FieldName").Text = "QTY";
+            m_Main.Click("btnFree_TaskAppend");
+
+            m_Main.Click("btnFree_Download");
+            m_Main.Pump(() => m_Main.Messages.Any(m => m.StartsWith("Download free task completed")));
+            Controller.uDeviceInfo info = new Controller.uDeviceInfo();
+            Device.GetDeviceInfo(ref info);
+            Assert.Equal("SCAN", Assert.Single(info.DB).DBName);
+            Assert.Equal(2, info.DB[0].Fields);
+        }
     }
 }
