@@ -8,20 +8,20 @@ namespace TaskGen.Tests
 {
     public class DatabaseTests : IDisposable
     {
-        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "taskgen-" + Guid.NewGuid().ToString("N"));
+        private readonly TempFolder m_Temp = new TempFolder();
+        private readonly string m_Dir;
         private readonly string m_File;
         private readonly TaskDBS m_Tasks = new TaskDBS();
 
         public DatabaseTests()
         {
-            Directory.CreateDirectory(m_Dir);
-            m_File = Path.Combine(m_Dir, "task.tasks");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "task.dat"), m_File);
+            m_Dir = m_Temp.Dir;
+            m_File = m_Temp.DevFile;
         }
 
         public void Dispose()
         {
-            Directory.Delete(m_Dir, true);
+            m_Temp.Dispose();
         }
 
         private static TaskDBS._FreeTaskInfo Field(string name, byte mode, int min, int max)
@@ -114,7 +114,7 @@ namespace TaskGen.Tests
             m_Tasks.AddFreeTask(m_File, "FOURTH", DateTime.Now);
             foreach (string name in new[] { "PB", "PA" })
                 m_Tasks.AppendProcTask(m_File, name, DateTime.Now);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "task.dat"), Path.Combine(m_Dir, "task.dat"));
+            File.Copy(TempFolder.Template, Path.Combine(m_Dir, "task.dat"));
 
             using (frmInitialize splash = new frmInitialize())
             {

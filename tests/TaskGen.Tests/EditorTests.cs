@@ -25,11 +25,9 @@ namespace TaskGen.Tests
         [Fact]
         public void ModifiedCommandSurvivesMovingUp()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "taskgen-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
             TaskDBS._ProcTask task = new TaskDBS._ProcTask();
-            new TaskDBS().ProcTaskFromFile(SampleTask.Write(dir), ref task);
-            Directory.Delete(dir, true);
+            using (TempFolder temp = new TempFolder())
+                new TaskDBS().ProcTaskFromFile(SampleTask.Write(temp.Dir), ref task);
             task.SerNo = new TaskDBS().AppendProcTask(m_DevFile, task.ProjName, DateTime.Now);
 
             using (frmTask form = new frmTask(task, 0))

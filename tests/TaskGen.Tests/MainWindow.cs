@@ -27,7 +27,7 @@ namespace TaskGen.Tests
 
         public MainWindow()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "task.dat"), Path.Combine(Folder, "task.dat"), true);
+            File.Copy(TempFolder.Template, Path.Combine(Folder, "task.dat"), true);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             m_Answer.Tick += Answer;
             m_Answer.Start();

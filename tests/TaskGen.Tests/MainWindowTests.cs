@@ -12,17 +12,12 @@ namespace TaskGen.Tests
     public class MainWindowTests : IDisposable
     {
         private readonly MainWindow m_Main = new MainWindow();
-        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "taskgen-" + Guid.NewGuid().ToString("N"));
-
-        public MainWindowTests()
-        {
-            Directory.CreateDirectory(m_Dir);
-        }
+        private readonly TempFolder m_Temp = new TempFolder();
 
         public void Dispose()
         {
             m_Main.Dispose();
-            Directory.Delete(m_Dir, true);
+            m_Temp.Dispose();
         }
 
         private Controller Device
@@ -50,8 +45,8 @@ namespace TaskGen.Tests
         private string SampleLinkFile()
         {
             TaskDBS._ProcTask task = new TaskDBS._ProcTask();
-            new TaskDBS().ProcTaskFromFile(SampleTask.Write(m_Dir), ref task);
-            string tsl = Path.Combine(m_Dir, "DEMO.TSL");
+            new TaskDBS().ProcTaskFromFile(SampleTask.Write(m_Temp.Dir), ref task);
+            string tsl = Path.Combine(m_Temp.Dir, "DEMO.TSL");
             new TaskDBS().ProcTaskToTslFile(tsl, task);
             return tsl;
         }
@@ -198,7 +193,7 @@ namespace TaskGen.Tests
             m_Main.Pump(() => m_Main.Get<Button>("btnUploadData_Save").Enabled);
             Assert.Equal(3, m_Main.Get<ListView>("lvwUpload").Items.Count);
 
-            string saved = Path.Combine(m_Dir, "upload.txt");
+            string saved = Path.Combine(m_Temp.Dir, "upload.txt");
             m_Main.Answers.Enqueue(saved);
             m_Main.Click("btnUploadData_Save");
             Assert.Equal("4711;1.50\r\n4712;2.75\r\n", File.ReadAllText(saved));

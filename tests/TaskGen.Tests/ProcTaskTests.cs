@@ -9,20 +9,20 @@ namespace TaskGen.Tests
 {
     public class ProcTaskTests : IDisposable
     {
-        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "taskgen-" + Guid.NewGuid().ToString("N"));
+        private readonly TempFolder m_Temp = new TempFolder();
+        private readonly string m_Dir;
         private readonly string m_File;
         private readonly TaskDBS m_Tasks = new TaskDBS();
 
         public ProcTaskTests()
         {
-            Directory.CreateDirectory(m_Dir);
-            m_File = Path.Combine(m_Dir, "task.tasks");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "task.dat"), m_File);
+            m_Dir = m_Temp.Dir;
+            m_File = m_Temp.DevFile;
         }
 
         public void Dispose()
         {
-            Directory.Delete(m_Dir, true);
+            m_Temp.Dispose();
         }
 
         private TaskDBS._ProcTask Import(string path)
