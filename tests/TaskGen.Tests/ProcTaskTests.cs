@@ -10,15 +10,7 @@ namespace TaskGen.Tests
     public class ProcTaskTests : IDisposable
     {
         private readonly TempFolder m_Temp = new TempFolder();
-        private readonly string m_Dir;
-        private readonly string m_File;
         private readonly TaskDBS m_Tasks = new TaskDBS();
-
-        public ProcTaskTests()
-        {
-            m_Dir = m_Temp.Dir;
-            m_File = m_Temp.DevFile;
-        }
 
         public void Dispose()
         {
@@ -34,18 +26,18 @@ namespace TaskGen.Tests
 
         private TaskDBS._ProcTask SaveAndLoad(TaskDBS._ProcTask task)
         {
-            task.SerNo = m_Tasks.AppendProcTask(m_File, task.ProjName, DateTime.Now);
+            task.SerNo = m_Tasks.AppendProcTask(m_Temp.DevFile, task.ProjName, DateTime.Now);
             Assert.True(task.SerNo > 0);
-            Assert.True(m_Tasks.UpdateProceTask(m_File, task));
+            Assert.True(m_Tasks.UpdateProceTask(m_Temp.DevFile, task));
             TaskDBS._ProcTask loaded = new TaskDBS._ProcTask();
             loaded.Initialize();
-            Assert.True(m_Tasks.LoadProcTaskInfo(m_File, task.SerNo, ref loaded));
+            Assert.True(m_Tasks.LoadProcTaskInfo(m_Temp.DevFile, task.SerNo, ref loaded));
             return loaded;
         }
 
         private string[] Tsk(TaskDBS._ProcTask task, string name)
         {
-            string dir = Path.Combine(m_Dir, name);
+            string dir = Path.Combine(m_Temp.Dir, name);
             Directory.CreateDirectory(dir);
             m_Tasks.ProcTaskToTskFile(Path.Combine(dir, "DEMO.tsk"), task);
             return File.ReadAllLines(Path.Combine(dir, "DEMO.tsk"));
@@ -54,7 +46,7 @@ namespace TaskGen.Tests
         [Fact]
         public void SampleSurvivesDatabaseAndTsk()
         {
-            TaskDBS._ProcTask imported = Import(SampleTask.Write(m_Dir));
+            TaskDBS._ProcTask imported = Import(SampleTask.Write(m_Temp.Dir));
             string[] before = Tsk(imported, "before");
             TaskDBS._ProcTask loaded = SaveAndLoad(imported);
             string[] after = Tsk(loaded, "after");
@@ -65,21 +57,21 @@ namespace TaskGen.Tests
             Assert.Equal(10, loaded.DataStruc[0].MaxRecords);
             Assert.Equal("Main menu", loaded.Procedure[0].Prompting);
             Assert.Equal(new[] { "4711", "1.50", "4712", "2.75" }, loaded.DataStruc[2].Table.ToArray());
-            Assert.Equal(File.ReadAllLines(Path.Combine(m_Dir, "DEMO.lbl")), File.ReadAllLines(Path.Combine(m_Dir, "after", "DEMO.lbl")).Select(l => l.Replace(" ", "")));
+            Assert.Equal(File.ReadAllLines(Path.Combine(m_Temp.Dir, "DEMO.lbl")), File.ReadAllLines(Path.Combine(m_Temp.Dir, "after", "DEMO.lbl")).Select(l => l.Replace(" ", "")));
 
-            TaskDBS._ProcTask reimported = Import(Path.Combine(m_Dir, "after", "DEMO.tsk"));
+            TaskDBS._ProcTask reimported = Import(Path.Combine(m_Temp.Dir, "after", "DEMO.tsk"));
             Assert.Equal(before, Tsk(reimported, "again"));
         }
 
         [Fact]
         public void SampleCompilesIntoLinkFile()
         {
-            TaskDBS._ProcTask task = Import(SampleTask.Write(m_Dir));
+            TaskDBS._ProcTask task = Import(SampleTask.Write(m_Temp.Dir));
             List<string> errors = new List<string>();
             m_Tasks.AnalysisProcedureTask(task, ref errors);
             Assert.Empty(errors);
 
-            string tsl = Path.Combine(m_Dir, "DEMO.tsl");
+            string tsl = Path.Combine(m_Temp.Dir, "DEMO.tsl");
             m_Tasks.ProcTaskToTslFile(tsl, task);
             string[] lines = File.ReadAllLines(tsl);
             int variables = Array.IndexOf(lines, "###VARIABLE");
