@@ -2260,6 +2260,8 @@ namespace WinTaskGen_Advenced_v5._4
             // selection handler copies the saved operands in after this method returns.
             cbxMEdit_Operand1.Items.Clear();
             cbxMEdit_Operand2.Items.Clear();
+            cbxMEdit_Operand1.DropDownStyle = ComboBoxStyle.DropDown;
+            cbxMEdit_Operand2.DropDownStyle = ComboBoxStyle.DropDown;
             cbxMEdit_Operand1.Text = "";
             cbxMEdit_Operand2.Text = "";
             switch (cbxMEdit_Command.Text.Trim())

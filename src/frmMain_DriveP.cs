@@ -136,18 +136,18 @@ namespace WinTaskGen_Advenced_v5._4
             chkProc_Coda_STSPC.Checked = barcode_setting.CODABARInfo.SendStartStopChar;
             chkProc_Coda_SCD.Checked = barcode_setting.CODABARInfo.SendCheckDigit;
             chkProc_Coda_CDV.Checked = barcode_setting.CODABARInfo.CheckDigitVerificationEnable;
-            // Codabar STSP values 6 to 10 map to combo indexes 0 to 4; any other value falls back
-            // to index 0.
+            // Codabar STSP values 6 to 10 map to combo indexes 0 to 4; any other value shows no
+            // selection.
             if (barcode_setting.CODABARInfo.STSP >= 6 && barcode_setting.CODABARInfo.STSP <= 10)
                 cbxProc_Coda_STSP.SelectedIndex = (int)(barcode_setting.CODABARInfo.STSP - 6);
             else
-                cbxProc_Coda_STSP.SelectedIndex = 0;
+                cbxProc_Coda_STSP.SelectedIndex = -1;
 
             chkProc_ITF25_Enable.Checked = barcode_setting.ITF25Info.ReadITF2Of5Enable;
             chkProc_ITF25_SCD.Checked = barcode_setting.ITF25Info.SendCheckDigit;
             chkProc_ITF25_CDV.Checked = barcode_setting.ITF25Info.CheckDigitVerificationEnable;
-            cbxProc_ITF25_Min.Text = barcode_setting.ITF25Info.ITF25Min.ToString().Trim();
-            cbxProc_ITF25_Max.Text = barcode_setting.ITF25Info.ITF25Max.ToString().Trim();
+            cbxProc_ITF25_Min.SelectedIndex = cbxProc_ITF25_Min.FindStringExact(barcode_setting.ITF25Info.ITF25Min.ToString().Trim());
+            cbxProc_ITF25_Max.SelectedIndex = cbxProc_ITF25_Max.FindStringExact(barcode_setting.ITF25Info.ITF25Max.ToString().Trim());
 
             chkProc_C93_Enable.Checked = barcode_setting.CODE93Info.ReadCode93Enable;
             chkProc_C93_STSPC.Checked = barcode_setting.CODE93Info.SendStartStopChar;
@@ -163,8 +163,8 @@ namespace WinTaskGen_Advenced_v5._4
             chkProc_C25_Enable.Checked = barcode_setting.CPC25Info.ReadCPC2of5Enable;
             chkProc_C25_SCD.Checked = barcode_setting.CPC25Info.SendCheckDigit;
             chkProc_C25_CDV.Checked = barcode_setting.CPC25Info.CheckDigitVerificationEnable;
-            cbxProc_C25_Min.Text = barcode_setting.CPC25Info.CPC25Min.ToString();
-            cbxProc_C25_Max.Text = barcode_setting.CPC25Info.CPC25Max.ToString();
+            cbxProc_C25_Min.SelectedIndex = cbxProc_C25_Min.FindStringExact(barcode_setting.CPC25Info.CPC25Min.ToString());
+            cbxProc_C25_Max.SelectedIndex = cbxProc_C25_Max.FindStringExact(barcode_setting.CPC25Info.CPC25Max.ToString());
 
             txtProc_Preambe.Text = m_ProcTask.Barcode.Preamble;
             txtProc_Postambe.Text = m_ProcTask.Barcode.Postamble;

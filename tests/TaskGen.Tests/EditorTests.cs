@@ -22,13 +22,19 @@ namespace TaskGen.Tests
             FormDriver.Call(form, handler, null, EventArgs.Empty);
         }
 
-        [Fact]
-        public void ModifiedCommandSurvivesMovingUp()
+        private TaskDBS._ProcTask StoredSampleTask()
         {
             TaskDBS._ProcTask task = new TaskDBS._ProcTask();
             using (TempFolder temp = new TempFolder())
                 new TaskDBS().ProcTaskFromFile(SampleTask.Write(temp.Dir), ref task);
             task.SerNo = new TaskDBS().AppendProcTask(m_DevFile, task.ProjName, DateTime.Now);
+            return task;
+        }
+
+        [Fact]
+        public void ModifiedCommandSurvivesMovingUp()
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
 
             using (frmTask form = new frmTask(task, 0))
             {
@@ -40,6 +46,29 @@ namespace TaskGen.Tests
             }
             Assert.Equal(new[] { TaskDBS._ProcCommand.IPF, TaskDBS._ProcCommand.LST, TaskDBS._ProcCommand.MAC },
                 task.Procedure[0].TaskInfo.ConvertAll(t => t.Command).ToArray());
+        }
+
+        [Fact]
+        public void LabelStepDropsThePreviousSecondOperand()
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
+
+            using (frmMacro form = new frmMacro(task, 0))
+            {
+                form.Show();
+                ComboBox command = FormDriver.Get<ComboBox>(form, "cbxMEdit_Command");
+                ComboBox operand1 = FormDriver.Get<ComboBox>(form, "cbxMEdit_Operand1");
+                ComboBox operand2 = FormDriver.Get<ComboBox>(form, "cbxMEdit_Operand2");
+                command.SelectedIndex = (int)TaskDBS._MacroCommand.CMP;
+                operand2.SelectedIndex = operand2.FindStringExact("QTY");
+                command.SelectedIndex = (int)TaskDBS._MacroCommand.MOV;
+                command.SelectedIndex = (int)TaskDBS._MacroCommand.LBL;
+                operand1.Text = "AGAIN";
+                Click(form, "btnMEdit_Append_Click");
+            }
+            TaskDBS._MacroInfo step = task.Macro[0].MacroInfo[task.Macro[0].MacroInfo.Count - 1];
+            Assert.Equal(TaskDBS._MacroCommand.LBL, step.Command);
+            Assert.Equal("", step.Operand2);
         }
 
         [Fact]

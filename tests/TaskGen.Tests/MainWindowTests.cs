@@ -112,6 +112,21 @@ namespace TaskGen.Tests
         }
 
         [Fact]
+        public void NewTaskShowsAndWritesItsOwnBarcodeLengths()
+        {
+            AppendProcTask("NEWTASK");
+            string[] combos = { "cbxProc_ITF25_Min", "cbxProc_ITF25_Max", "cbxProc_C25_Min", "cbxProc_C25_Max", "cbxProc_Coda_STSP" };
+            Assert.All(combos, c => Assert.Equal(-1, m_Main.Get<ComboBox>(c).SelectedIndex));
+
+            ComboBox max = m_Main.Get<ComboBox>("cbxProc_C25_Max");
+            max.SelectedIndex = max.FindStringExact("64");
+            string tsk = Path.Combine(m_Temp.Dir, "NEWTASK.tsk");
+            m_Main.Answers.Enqueue(tsk);
+            m_Main.Click("btnProc_Export");
+            Assert.EndsWith("4000S", File.ReadAllLines(tsk)[1]);
+        }
+
+        [Fact]
         public void DeviceSettingsAreShownAndSent()
         {
             Tab(2);
