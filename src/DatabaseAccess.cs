@@ -15,7 +15,7 @@ namespace WinTaskGen_Advenced_v5._4
         }
         public void Dispose()
         {
-            // Only suppresses finalization; the connection is closed only by CloseDB.
+            CloseDB();
             GC.SuppressFinalize(this);
         }
 

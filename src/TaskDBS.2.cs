@@ -625,9 +625,13 @@ namespace WinTaskGen_Advenced_v5._4
                         case 1:
                             ArrchTemp1 = new char[]{':'};
                             // Only the text between the first and second ':' is kept as the value.
-                            // A line with "Preamble" and no ':' throws on index 1.
+                            // A line with "Preamble" or "Postamble" and no ':' is a line error.
                             ArrsTemp1 = Templine.Split(ArrchTemp1);
-                            if (ArrsTemp1[0].Trim()== "Preamble")
+                            if (ArrsTemp1.Length < 2 && (ArrsTemp1[0].Trim() == "Preamble" || ArrsTemp1[0].Trim() == "Postamble"))
+                            {
+                                AnalysisFail = true;
+                            }
+                            else if (ArrsTemp1[0].Trim()== "Preamble")
                             {
                                 ProcTask.Barcode.Preamble = ArrsTemp1[1].Trim();
                             }
@@ -651,22 +655,20 @@ namespace WinTaskGen_Advenced_v5._4
                             goto Next;
 
                         case 4:
-                            // A line whose uppercase text ends in TSF, and is longer than 3
-                            // characters, selects the form that the following lines belong to. The
-                            // name is the untrimmed text before the last '.'.
+                            // A line whose uppercase text ends in .TSF selects the form that the
+                            // following lines belong to. The name is the untrimmed text before the
+                            // last '.'.
                             FileType = Templine.Trim().ToUpper();
                             if (FileType.Length > 3)
                             {
-                                if (FileType.Substring(FileType.Length - 3, 3) == "TSF")
+                                if (FileType.Substring(FileType.Length - 4, 4) == ".TSF")
                                 {
                                     int Point = Templine.LastIndexOf('.');
                                     OPFile = Templine.Substring(0, Point);
                                     goto Next;
                                 }
                             }
-                            // This result is not assigned to AnalysisFail, so a rejected
-                            // form-field line does not stop parsing.
-                            AnalysisFormFile(OPFile, Templine, ref ProcTask);
+                            AnalysisFail = !AnalysisFormFile(OPFile, Templine, ref ProcTask);
 
                             goto Next;
 
@@ -679,7 +681,7 @@ namespace WinTaskGen_Advenced_v5._4
                             {
                                 // Same header rule as FORMFILE, but with the TSP extension; the
                                 // procedure must already exist from the PROCDURE section.
-                                if (FileType.Substring(FileType.Length - 3, 3) == "TSP")
+                                if (FileType.Substring(FileType.Length - 4, 4) == ".TSP")
                                 {
                                     int Point = Templine.LastIndexOf('.');
                                     OPFile = Templine.Substring(0, Point);
@@ -696,7 +698,7 @@ namespace WinTaskGen_Advenced_v5._4
                                 // A MAC header both selects and creates the macro entry, so a
                                 // repeated header adds a second entry with the same name, and
                                 // later lines go to the first one.
-                                if (FileType.Substring(FileType.Length - 3, 3) == "MAC")
+                                if (FileType.Substring(FileType.Length - 4, 4) == ".MAC")
                                 {
                                     int Point = Templine.LastIndexOf('.');
                                     OPFile = Templine.Substring(0, Point);

@@ -15,14 +15,16 @@ namespace WinTaskGen_Advenced_v5._4
             List<string> xList = new List<string>();
             string xStr = "";
             int ii = 0, jj = 0;
+            bool found = false;
             dbinit(fn);
             cmd.Connection = Connection;
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = "SELECT * FROM PROCE WHERE SerNo = " + idx.ToString() + ";";
-            // When SerNo is not found, the task is left as it was, but true is still returned.
+            // When SerNo is not found, the task is left as it was and false is returned.
             OleDbDataReader dr = cmd.ExecuteReader(CommandBehavior.SingleRow);
             if (dr.Read())
             {
+                found = true;
                 ProcTask.SerNo = idx;
                 ProcTask.ProjName = dr["ProjName"].ToString();
                 // This parse depends on the current culture being able to read the stored time
@@ -76,7 +78,7 @@ namespace WinTaskGen_Advenced_v5._4
             dr = null;
             cmd = null;
             dbRelease();
-            return true;
+            return found;
         }
 
         public int AppendProcTask(string fn, string ProjName, DateTime AccessTime)
@@ -106,14 +108,20 @@ namespace WinTaskGen_Advenced_v5._4
                 dbinit(fn);
                 cmd.Connection = Connection;
                 cmd.CommandType = CommandType.Text;
-                // The same empty array is bound to both blob columns. The named parameter is given
-                // only once, which relies on OleDb matching placeholders by position. Both
-                // placeholders must therefore get a value.
-                cmd.CommandText = "INSERT INTO PROCE (ProjName, TaskInfo, TableInfo, AccessTime) VALUES ('" + QuoteSqlText(ProjName) + "',@bty,@bty,'" + AccessTime.ToString("yyyy/MM/dd HH:mm:ss") + "');";
+                // The same empty array is bound to both blob columns. OleDb matches placeholders
+                // by position, so each placeholder gets its own parameter.
+                cmd.CommandText = "INSERT INTO PROCE (ProjName, TaskInfo, TableInfo, AccessTime) VALUES ('" + QuoteSqlText(ProjName) + "',@bty,@Table,'" + AccessTime.ToString("yyyy/MM/dd HH:mm:ss") + "');";
                 cmd.Parameters.Add("@bty", OleDbType.Binary).Value = bty;
-                cmd.ExecuteNonQuery();
+                cmd.Parameters.Add("@Table", OleDbType.Binary).Value = bty;
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    dbRelease();
+                }
                 cmd = null;
-                dbRelease();
 
                 // -2 is returned if the new row cannot be read back. Otherwise the first column of
                 // the row with this name, taken as SerNo, is returned.
@@ -316,9 +324,15 @@ namespace WinTaskGen_Advenced_v5._4
             cmd.CommandText = "UPDATE PROCE SET TaskInfo = @bty, TableInfo = @Table, AccessTime = '" + ProcTask.AccessTime.ToString("yyyy/MM/dd HH:mm:ss") + "' WHERE SerNo = " + ProcTask.SerNo.ToString() + ";";
             cmd.Parameters.Add("@bty", OleDbType.Binary).Value = bty;
             cmd.Parameters.Add("@Table", OleDbType.Binary).Value = bbty;
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                dbRelease();
+            }
             cmd = null;
-            dbRelease();
             bty = null;
             bbty = null;
             return done;
@@ -418,8 +432,8 @@ namespace WinTaskGen_Advenced_v5._4
             for (int i = 0; i < readlineList.Count; i++)
             {
                 // A line ending in ".MAC" starts a new macro section. Label lines that follow
-                // belong to that macro. Lines shorter than 4 characters make this Substring throw.
-                if (readlineList[i].Substring(readlineList[i].Length - 4, 4).ToUpper() == ".MAC")
+                // belong to that macro.
+                if (readlineList[i].ToUpper().EndsWith(".MAC"))
                 {
                     macName = readlineList[i].Substring(0, readlineList[i].Length - 4);
                 }
@@ -545,9 +559,9 @@ namespace WinTaskGen_Advenced_v5._4
                         string xStr = Tbl.ReadLine();
                         ProcTask.DataStruc[i].Table.Clear();
                         // The first line must be two numbers separated by a single space. If it is
-                        // not, the table stays cleared. An empty file gives a null line here, and
-                        // Split then throws.
-                        info = xStr.Split(' ');
+                        // not, or the file is empty, the table stays cleared.
+                        if (xStr != null)
+                            info = xStr.Split(' ');
                         if (info.Length == 2)
                         {
                             if (IsNumeric(info[0]) && IsNumeric(info[1]))

@@ -179,7 +179,9 @@ namespace WinTaskGen_Advenced_v5._4
                     Settings[6] = int.Parse(dbReader["FieNum_2"].ToString());
                     Settings[7] = int.Parse(dbReader["RecNum_1"].ToString());
                     Settings[8] = int.Parse(dbReader["RecNum_2"].ToString());
+                    dbReader.Close();
                 } else {
+                    dbReader.Close();
                     // Seeds COMM with the same defaults so that UpdateComm's WHERE SerNo = 1 later
                     // has a row to hit. This relies on the autonumber giving this row SerNo 1.
                     sql = "INSERT INTO COMM (Comport, Baud, Parity, DataBits, StopBits, FieNum_1, FieNum_2, RecNum_1, RecNum_2) VALUES (0, 1, 2, 1, 1, 60, 0, 14, 11);";
@@ -288,8 +290,11 @@ namespace WinTaskGen_Advenced_v5._4
                                             case "B":
                                                 info.InputMode = 2;
                                                 break;
-                                            // Only K, S and B are mapped here. "A" falls into this
-                                            // branch and becomes 0, unlike FreeTaskFromDatabase.
+                                            // As in FreeTaskFromDatabase, Min 16 tells mode 3 from
+                                            // mode 4.
+                                            case "A":
+                                                info.InputMode = (byte)(lines[cnt].Substring(11, 2) == "16" ? 3 : 4);
+                                                break;
                                             default:
                                                 info.InputMode = 0;
                                                 break;
@@ -371,13 +376,13 @@ namespace WinTaskGen_Advenced_v5._4
                         // Inner spaces are removed, so "AB CD" becomes "ABCD".
                         fieldName = fieldName.Replace(" ", "");
                         info.FieldName = fieldName;
-                        // Defaults apply when a column is not numeric: Min 1, Max 0x40 (64).
+                        // Defaults apply when a column is not a whole number: Min 1, Max 0x40 (64).
                         info.Min = 1;
-                        if (IsNumeric(line.Substring(11, 2))) {
+                        if (IsInteger(line.Substring(11, 2))) {
                             info.Min = int.Parse(line.Substring(11, 2));
                         }
                         info.Max = 0x40;
-                        if (IsNumeric(line.Substring(14, 2))) {
+                        if (IsInteger(line.Substring(14, 2))) {
                             info.Max = int.Parse(line.Substring(14, 2));
                         }
                         // An unknown mode letter becomes 2 ("B"). "A" becomes 3 only when Min is
@@ -435,17 +440,19 @@ namespace WinTaskGen_Advenced_v5._4
         }
 
         /// <summary>
-        /// Always returns true, even when the database cannot be opened or SerNo is absent. In that
-        /// case FreeTask is just the cleared value.
+        /// Returns false when the database cannot be opened or SerNo is absent. In that case
+        /// FreeTask is just the cleared value.
         /// </summary>
         public bool FreeTaskFromDatabase(string dbFile, int idx, ref _FreeTask FreeTask)
         {
             string sql = "SELECT * FROM FREETASK WHERE SerNo = " + idx.ToString() + ";";
             DatabaseAccess db = new DatabaseAccess();
+            bool found = false;
             FreeTask.Clear();
             if (db.OpenDB(dbFile)) {
                 db.Query(sql, ref dbReader);
                 if (dbReader.Read()) {
+                    found = true;
 
                     FreeTask.SerNo = int.Parse(dbReader["SerNo"].ToString());
                     FreeTask.ProjName = dbReader["ProjName"].ToString();
@@ -505,7 +512,7 @@ namespace WinTaskGen_Advenced_v5._4
             }
             db.CloseDB();
             db = null;
-            return true;
+            return found;
         }
 
         /// <summary>
@@ -541,9 +548,12 @@ namespace WinTaskGen_Advenced_v5._4
                 // New tasks start with an empty blob. The readers then see "" and leave TaskInfo
                 // empty.
                 command.Parameters.Add("@bty", System.Data.OleDb.OleDbType.Binary).Value = emptyInfo;
-                command.ExecuteNonQuery();
+                try {
+                    command.ExecuteNonQuery();
+                } finally {
+                    dbRelease();
+                }
                 command = null;
-                dbRelease();
                 result = -2;
                 // The row is read back by name to find its autonumber. This is only unique because
                 // duplicates were rejected above.
@@ -595,9 +605,12 @@ namespace WinTaskGen_Advenced_v5._4
             command.CommandText = "UPDATE FREETASK SET TaskInfo = @bty, AccessTime = '" + FreeTask.AccessTime.ToString("yyyy/MM/dd HH:mm:ss") +
                                 "' WHERE SerNo = " + FreeTask.SerNo.ToString() + ";";
             command.Parameters.Add("@bty", System.Data.OleDb.OleDbType.Binary).Value = bytes;
-            command.ExecuteNonQuery();
+            try {
+                command.ExecuteNonQuery();
+            } finally {
+                dbRelease();
+            }
             command = null;
-            dbRelease();
         }
 
         /// <summary>

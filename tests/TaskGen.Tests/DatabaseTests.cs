@@ -62,6 +62,7 @@ namespace TaskGen.Tests
 
             Assert.True(m_Tasks.DeleteFreeTask(m_Temp.DevFile, serNo));
             Assert.Equal(-1, m_Tasks.HasFreeTaskExist(m_Temp.DevFile, "COUNT"));
+            Assert.False(m_Tasks.FreeTaskFromDatabase(m_Temp.DevFile, serNo, ref loaded));
         }
 
         [Fact]
@@ -94,6 +95,7 @@ namespace TaskGen.Tests
 
             Assert.True(m_Tasks.DeleteProcTask(m_Temp.DevFile, serNo));
             Assert.Equal(-1, m_Tasks.HasProcTaskExist(m_Temp.DevFile, "PICKING"));
+            Assert.False(m_Tasks.LoadProcTaskInfo(m_Temp.DevFile, serNo, ref loaded));
         }
 
         [Fact]
