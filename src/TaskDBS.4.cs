@@ -52,8 +52,7 @@ namespace WinTaskGen_Advenced_v5._4
                 temp += (ProcTask.Variable[i].VarType == _VariableType.String ? "C" : "N") + " ";
                 temp += ProcTask.Variable[i].Length.ToString("00") + " ";
                 temp += ProcTask.Variable[i].Decimal.ToString("0") + "  ";
-                temp += ProcTask.Variable[i].InitValue.Trim() +
-                    new string(' ', 32 - ProcTask.Variable[i].InitValue.Trim().Length);
+                temp += ProcTask.Variable[i].InitValue.Trim().PadRight(32).Substring(0, 32);
 
                 txtTSK.Add(temp);
             }
@@ -136,8 +135,7 @@ namespace WinTaskGen_Advenced_v5._4
                 temp += " ";
                 temp += ProcTask.Procedure[i].UDF.ToString("0") + " ";
                 temp += (ProcTask.Procedure[i].ProcedureType == _ProcedureType.Function ? "F" : "P") + " ";
-                temp += ProcTask.Procedure[i].Prompting.Trim();
-                temp += new string(' ', 16 - ProcTask.Procedure[i].Prompting.Trim().Length);
+                temp += ProcTask.Procedure[i].Prompting.Trim().PadRight(16).Substring(0, 16);
 
                 txtTSK.Add(temp);
             }
@@ -238,7 +236,7 @@ namespace WinTaskGen_Advenced_v5._4
                                 cmd = int.Parse(ProcTask.Macro[i].MacroInfo[k].Operand2);
 
                                 int g = 0;
-                                if ((cmd - 1) <= ProcTask.Macro[i].MacroInfo.Count)
+                                if (cmd > 0 && cmd <= ProcTask.Macro[i].MacroInfo.Count)
                                 {
                                     // A jump onto a label moves to the command after it. Every LBL
                                     // up to that point is then subtracted. For MOV, LBL A, ADD:
@@ -248,7 +246,7 @@ namespace WinTaskGen_Advenced_v5._4
                                         cmd = cmd + 1;
 
                                     g = cmd;
-                                    for (j = 0; j < cmd; j++)
+                                    for (j = 0; j < cmd && j < ProcTask.Macro[i].MacroInfo.Count; j++)
                                     {
                                         if (ProcTask.Macro[i].MacroInfo[j].Command == _MacroCommand.LBL)
                                             g = g - 1;
@@ -256,7 +254,7 @@ namespace WinTaskGen_Advenced_v5._4
                                 }
                                 else
                                 {
-                                    // Positions past the end of the macro are written unchanged.
+                                    // Positions outside the macro are written unchanged.
                                     g = cmd;
                                 }
 
@@ -270,8 +268,8 @@ namespace WinTaskGen_Advenced_v5._4
                                 // empty.
                                 for (j = 0; j < label.Count; j++)
                                 {
-                                    if (label[j].Mac == ProcTask.Macro[i].MacroName
-                                        && label[j].Lbl == ProcTask.Macro[i].MacroInfo[k].Operand2)
+                                    if (label[j].Mac == ProcTask.Macro[i].MacroName.Trim()
+                                        && label[j].Lbl == ProcTask.Macro[i].MacroInfo[k].Operand2.Trim())
                                     {
                                         txtTemp += label[j].Position.ToString().Trim();
                                         txtTemp += new string(' ', 18 - label[j].Position.ToString().Trim().Length);
@@ -494,9 +492,8 @@ namespace WinTaskGen_Advenced_v5._4
                         int pos = int.Parse(cmd[i].Operand[1]);
 
                         int c = 0;
-                        // pos is 1-based. The inner loop is bounded by cmd.Count, but this lookup
-                        // is not.
-                        if (cmd[pos - 1].Cmd == "LBL")
+                        // pos is 1-based; a position outside the macro is not looked up.
+                        if (pos > 0 && pos <= cmd.Count && cmd[pos - 1].Cmd == "LBL")
                             pos = pos + 1;
 
                         c = pos;
@@ -524,7 +521,7 @@ namespace WinTaskGen_Advenced_v5._4
                         // labels. An unmatched name keeps its original operand.
                         for (int k = 0; k < label.Count; k++)
                         {
-                            if (label[k].Lbl == cmd[i].Operand[1])
+                            if (label[k].Lbl.Trim() == cmd[i].Operand[1].Trim())
                             {
                                 _TslCommand sCmd = new _TslCommand();
                                 sCmd.Initilize();

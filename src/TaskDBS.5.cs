@@ -342,9 +342,8 @@ namespace WinTaskGen_Advenced_v5._4
             Operand[1] = Cmd.Operand[1].Trim();
 
 
-            // The first operand must be integer text, because int.Parse runs on it without a prior
-            // IsNumeric check.
-            idx2 = int.Parse(Operand[0]);
+            // An operand that is not integer text leaves the default.
+            int.TryParse(Operand[0], out idx2);
             if ((idx2 >= 1) && (idx2 <= 6))
             {
                 idx1 = idx2;

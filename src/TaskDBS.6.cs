@@ -279,7 +279,7 @@ namespace WinTaskGen_Advenced_v5._4
                 //Data is a constant of the working process
                 if (localOPERAND[0].Substring(0, 1) == "\"") localOPERAND[0] = localOPERAND[0].Substring(1, localOPERAND[0].Length - 1);
                 if (localOPERAND[0].Substring(localOPERAND[0].Length - 1, 1) == "\"") localOPERAND[0] = localOPERAND[0].Substring(0, localOPERAND[0].Length - 1);
-                constantIdx = GetConstantIndex("0", ref constant);
+                constantIdx = GetConstantIndex(localOPERAND[0], ref constant);
                 Cmd.Symbol[1] = "C";
                 Cmd.Symbol[2] = constantIdx.ToString("000");
             }

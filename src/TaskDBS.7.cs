@@ -454,11 +454,10 @@ namespace WinTaskGen_Advenced_v5._4 {
 
             ResultStr1 = "LINE(" + (idxCmd + 1).ToString() + ") : ";
             ResultStr1 = ResultStr1 + ProcTask.Macro[idxMacro].MacroInfo[idxCmd].Command.ToString() + " ";
-            // Pads each operand to 18 columns so the operands line up. An operand longer than 18
-            // characters makes the count negative, and the String constructor then throws
-            // ArgumentOutOfRangeException.
-            ResultStr1 = ResultStr1 + Operand[0] + new String(' ', 18 - Operand[0].Length) + " ";
-            ResultStr1 = ResultStr1 + Operand[1] + new String(' ', 18 - Operand[1].Length) + "\r\n";
+            // Pads each operand to 18 columns so the operands line up. A longer operand is shown
+            // whole.
+            ResultStr1 = ResultStr1 + Operand[0].PadRight(18) + " ";
+            ResultStr1 = ResultStr1 + Operand[1].PadRight(18) + "\r\n";
 
             switch (ProcTask.Macro[idxMacro].MacroInfo[idxCmd].Command) {
                 // Each case is handled by its own Analysis_ method. JMP and LBL also receive the
@@ -610,9 +609,9 @@ namespace WinTaskGen_Advenced_v5._4 {
             //Operand1 must be a numeric or "variable"
             if (GetVariableType(ProcTask, Operand[0]) != "Numeric") {
                 if (IsNumeric(Operand[0])) {
-                    // IsNumeric can accept text such as decimals or out-of-range values that
-                    // Convert.ToInt32 then rejects with an exception instead of an error message.
-                    TimeValue = Convert.ToInt32(Operand[0]);
+                    // IsNumeric also accepts decimals and values beyond Int32; those get -1 and
+                    // the range message.
+                    TimeValue = IsInteger(Operand[0]) ? Convert.ToInt32(Operand[0]) : -1;
                     // The 0–32767 range is read as milliseconds, so 32767 stands for 32.767 s.
                     if (TimeValue < 0 || TimeValue > 32767) {
                         return "The Operand1 value must be between 0(0s)to 32767(32.767s) !!";

@@ -193,9 +193,9 @@ namespace WinTaskGen_Advenced_v5._4
 
             if (Msg == "")
             {
-                // When the list has rows, the new step takes the selected row's index and pushes
-                // that row one place down.
-                int iMultiIndex = BlnBottom == true ? 0 : lvwMEdit.SelectedItems[0].Index;
+                // The new step takes the selected row's index and pushes that row one place down.
+                // With no row selected it goes in at index 0.
+                int iMultiIndex = lvwMEdit.SelectedItems.Count > 0 ? lvwMEdit.SelectedItems[0].Index : 0;
                 TaskDBS._MacroInfo MacroInfo;
                 MacroInfo = new TaskDBS._MacroInfo();
                 MacroInfo.Command = (TaskDBS._MacroCommand)this.cbxMEdit_Command.SelectedIndex;
@@ -253,6 +253,10 @@ namespace WinTaskGen_Advenced_v5._4
         private void btnMEdit_Modify_Click(object sender, EventArgs e)
         {
             // Modify works on the selected row and replaces the step at that index.
+            if (lvwMEdit.SelectedItems.Count <= 0)
+            {
+                return;
+            }
             int iMultiIndex = lvwMEdit.SelectedItems[0].Index;
             string Msg;
             // apmode = false makes CheckLBL skip the selected row, so a label keeps passing the
@@ -402,12 +406,11 @@ namespace WinTaskGen_Advenced_v5._4
                 int iMultiIndex = this.lvwMEdit.SelectedItems[0].Index;
                 TaskDBS._MacroInfo MacroInfo;
                 MacroInfo = new TaskDBS._MacroInfo();
-                // The step that is moved is rebuilt from the editor fields, which the selection
-                // handler filled from the selected row. Changes to the editor that were not saved
-                // move along with it.
-                MacroInfo.Command = (TaskDBS._MacroCommand)this.cbxMEdit_Command.SelectedIndex;
-                MacroInfo.Operand1 = this.cbxMEdit_Operand1.Text;
-                MacroInfo.Operand2 = this.cbxMEdit_Operand2.Text;
+                // The step that is moved is rebuilt from the selected row, so changes to the editor
+                // that were not saved with Modify stay out of it.
+                MacroInfo.Command = (TaskDBS._MacroCommand)int.Parse(lvwItem.SubItems[4].Text);
+                MacroInfo.Operand1 = lvwItem.SubItems[2].Text;
+                MacroInfo.Operand2 = lvwItem.SubItems[3].Text;
                 // Remove, then insert one place earlier. Example: the step at index 3 ends up at
                 // index 2.
                 m_ProcTask.Macro[m_Index].MacroInfo.RemoveAt(iMultiIndex);
@@ -449,9 +452,9 @@ namespace WinTaskGen_Advenced_v5._4
                 int iMultiIndex = this.lvwMEdit.SelectedItems[0].Index;
                 TaskDBS._MacroInfo MacroInfo;
                 MacroInfo = new TaskDBS._MacroInfo();
-                MacroInfo.Command = (TaskDBS._MacroCommand)this.cbxMEdit_Command.SelectedIndex;
-                MacroInfo.Operand1 = this.cbxMEdit_Operand1.Text;
-                MacroInfo.Operand2 = this.cbxMEdit_Operand2.Text;
+                MacroInfo.Command = (TaskDBS._MacroCommand)int.Parse(lvwItem.SubItems[4].Text);
+                MacroInfo.Operand1 = lvwItem.SubItems[2].Text;
+                MacroInfo.Operand2 = lvwItem.SubItems[3].Text;
                 // Insert before remove. The copy goes two places ahead, because removing the
                 // original then shifts it back by one. Example: moving index 1 in 4 steps inserts
                 // at 3, removes 1, and the step ends at 2.
@@ -535,8 +538,8 @@ namespace WinTaskGen_Advenced_v5._4
             bool ret;
             double temp;//temp 作為out變數，備用變數，在這裡沒有用處
             // Parses with NumberStyles.Any and the invariant culture, so decimals, signs,
-            // thousands separators and currency symbols all count as numeric. Some callers then
-            // run int.Parse on the same text.
+            // thousands separators and currency symbols all count as numeric. Callers that need a
+            // whole number then run int.TryParse on the same text.
             ret = double.TryParse(
                 System.Convert.ToString(Expression),
                 System.Globalization.NumberStyles.Any,
@@ -643,10 +646,8 @@ namespace WinTaskGen_Advenced_v5._4
                 {
                     return "Operand1 is not numeric !!";
                 }
-                // The value reached here has passed IsNumeric, which also accepts decimals.
-                // int.Parse is stricter.
-                iChk = int.Parse(cbxMEdit_Operand1.Text);
-                if (iChk < 100 || iChk > 32767)
+                // IsNumeric also accepts decimals, which fail TryParse and get the range message.
+                if (!int.TryParse(cbxMEdit_Operand1.Text, out iChk) || iChk < 100 || iChk > 32767)
                 {
                     return "The Operand1 value must be between 100(0.1s)to 32767(32.767s) !!";
                 }
@@ -658,8 +659,7 @@ namespace WinTaskGen_Advenced_v5._4
                 {
                     return "Operand2 is not numeric !!";
                 }
-                iChk = int.Parse(cbxMEdit_Operand2.Text);
-                if (iChk < 100 || iChk > 3000)
+                if (!int.TryParse(cbxMEdit_Operand2.Text, out iChk) || iChk < 100 || iChk > 3000)
                 {
                     return "The Operand2 value must be between 100 to 3000(HZ) !!";
                 }
@@ -740,8 +740,7 @@ namespace WinTaskGen_Advenced_v5._4
             {
                 return "Operand1 is not numeric !!";
             }            
-            iChk = int.Parse(cbxMEdit_Operand1.Text);
-            if (iChk < 1 || iChk > 6)
+            if (!int.TryParse(cbxMEdit_Operand1.Text, out iChk) || iChk < 1 || iChk > 6)
             {
                 return "The Operand1 value must be between 1 to 6(Line) !!";
             }
@@ -935,8 +934,7 @@ namespace WinTaskGen_Advenced_v5._4
                 {
                     return "Operand1 is not numeric !!";
                 }
-                iChk = int.Parse(cbxMEdit_Operand1.Text);
-                if (iChk < 0 || iChk > 32767)
+                if (!int.TryParse(cbxMEdit_Operand1.Text, out iChk) || iChk < 0 || iChk > 32767)
                 {
                     return "The Operand1 value must be between 0 to 32767(32.767s) !!";
                 }
@@ -1235,6 +1233,7 @@ namespace WinTaskGen_Advenced_v5._4
         {
             string Msg = "";
             string VarType = "";
+            int iChk = 0;
             if (cbxMEdit_Operand1.Text == "" || cbxMEdit_Operand2.Text == "")
             {
                 return "The parameter of this command can not be blank !!";
@@ -1251,7 +1250,7 @@ namespace WinTaskGen_Advenced_v5._4
             // known while editing.
             if (IsNumeric(cbxMEdit_Operand2.Text) == true)
             {
-                if (int.Parse(cbxMEdit_Operand2.Text) < 1 || int.Parse(cbxMEdit_Operand2.Text) > 127)
+                if (!int.TryParse(cbxMEdit_Operand2.Text, out iChk) || iChk < 1 || iChk > 127)
                 {
                     return "The Operand2 value must be between 1 to 127 !!";
                 }
@@ -1355,8 +1354,7 @@ namespace WinTaskGen_Advenced_v5._4
             {
                 if (IsNumeric(cbxMEdit_Operand1.Text) == true)
                 {
-                    iChk = int.Parse(cbxMEdit_Operand1.Text);
-                    if (iChk < 0 || iChk > 32767)
+                    if (!int.TryParse(cbxMEdit_Operand1.Text, out iChk) || iChk < 0 || iChk > 32767)
                     {
                         return "The Operand1 value must be between 0(0s)to 32767(32.767s) !!";
                     }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using WinTaskGen_Advenced_v5._4;
 using Xunit;
@@ -69,6 +71,52 @@ namespace TaskGen.Tests
             TaskDBS._MacroInfo step = task.Macro[0].MacroInfo[task.Macro[0].MacroInfo.Count - 1];
             Assert.Equal(TaskDBS._MacroCommand.LBL, step.Command);
             Assert.Equal("", step.Operand2);
+        }
+
+        [Theory]
+        [InlineData(TaskDBS._MacroCommand.DLY, "cbxMEdit_Operand1", "The Operand1 value must be between 0 to 32767(32.767s) !!")]
+        [InlineData(TaskDBS._MacroCommand.BEP, "cbxMEdit_Operand1", "The Operand1 value must be between 100(0.1s)to 32767(32.767s) !!")]
+        [InlineData(TaskDBS._MacroCommand.MSG, "cbxMEdit_Operand2", "The Operand2 value must be between 1 to 127 !!")]
+        [InlineData(TaskDBS._MacroCommand.RCV, "cbxMEdit_Operand1", "The Operand1 value must be between 0(0s)to 32767(32.767s) !!")]
+        public void DecimalMacroNumbersGetTheRangeMessage(TaskDBS._MacroCommand command, string operand, string message)
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
+            int steps = task.Macro[0].MacroInfo.Count;
+
+            using (frmMacro form = new frmMacro(task, 0))
+            {
+                form.Show();
+                FormDriver.Get<ComboBox>(form, "cbxMEdit_Command").SelectedIndex = (int)command;
+                FormDriver.Get<ComboBox>(form, operand).Text = "1.5";
+                Click(form, "btnMEdit_Append_Click");
+            }
+            Assert.Equal(message, m_Main.Messages.Last());
+            Assert.Equal(steps, task.Macro[0].MacroInfo.Count);
+        }
+
+        [Fact]
+        public void MacroStepsMoveAndInsertAsTheListShows()
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
+            List<TaskDBS._MacroInfo> steps = task.Macro[0].MacroInfo;
+            TaskDBS._MacroInfo compare = steps[2];
+
+            using (frmMacro form = new frmMacro(task, 0))
+            {
+                form.Show();
+                ListView rows = FormDriver.Get<ListView>(form, "lvwMEdit");
+                rows.Items[2].Selected = true;
+                FormDriver.Get<ComboBox>(form, "cbxMEdit_Operand2").Text = "\"STOP\"";
+                Click(form, "btnMEdit_Up_Click");
+                Assert.Equal(compare, steps[1]);
+
+                rows.SelectedItems.Cast<ListViewItem>().ToList().ForEach(row => row.Selected = false);
+                Click(form, "btnMEdit_Modify_Click");
+                FormDriver.Get<ComboBox>(form, "cbxMEdit_Command").SelectedIndex = (int)TaskDBS._MacroCommand.END;
+                Click(form, "btnMEdit_Insert_Click");
+            }
+            Assert.Equal(TaskDBS._MacroCommand.END, steps[0].Command);
+            Assert.Equal(compare, steps[2]);
         }
 
         [Fact]

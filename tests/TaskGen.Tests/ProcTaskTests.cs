@@ -63,6 +63,56 @@ namespace TaskGen.Tests
             Assert.Equal(before, Tsk(reimported, "again"));
         }
 
+        private static TaskDBS._MacroInfo Step(TaskDBS._MacroCommand command, string operand1, string operand2)
+        {
+            return new TaskDBS._MacroInfo { Command = command, Operand1 = operand1, Operand2 = operand2 };
+        }
+
+        [Theory]
+        [InlineData("DEMO.tsk", "Preamble :PRE", "Preamble", "Line 3 : Preamble")]
+        [InlineData("DEMO.tsk", "ORDERS.TSF", "ORDERSTSF", "")]
+        [InlineData("DEMO.lbl", "6:DONE", "6:D", "")]
+        public void OddTaskFileLinesAreReportedNotThrown(string file, string line, string replacement, string message)
+        {
+            string tsk = SampleTask.Write(m_Temp.Dir);
+            string path = Path.Combine(m_Temp.Dir, file);
+            File.WriteAllLines(path, File.ReadAllLines(path).Select(l => l == line ? replacement : l));
+            TaskDBS._ProcTask task = new TaskDBS._ProcTask();
+            Assert.Equal(message, m_Tasks.ProcTaskFromFile(tsk, ref task));
+        }
+
+        [Fact]
+        public void EdgeMacroStepsAreWritten()
+        {
+            TaskDBS._ProcTask task = Import(SampleTask.Write(m_Temp.Dir));
+            List<TaskDBS._MacroInfo> steps = task.Macro[0].MacroInfo;
+            steps.Add(Step(TaskDBS._MacroCommand.JMP, "UC", "0"));
+            steps.Add(Step(TaskDBS._MacroCommand.JMP, "UC", "17"));
+            steps.Add(Step(TaskDBS._MacroCommand.JMP, "UC", "16"));
+            steps.Add(Step(TaskDBS._MacroCommand.JMP, "NE", "DONE "));
+            steps.Add(Step(TaskDBS._MacroCommand.VAL, "\"12\"", "QTY"));
+            steps.Add(Step(TaskDBS._MacroCommand.CLL, "X", ""));
+            steps.Add(Step(TaskDBS._MacroCommand.LBL, "LAST", ""));
+
+            Assert.Contains("10 JMP " + "NE".PadRight(18) + " " + "6".PadRight(18), Tsk(task, "edge"));
+            string tsl = Path.Combine(m_Temp.Dir, "DEMO.tsl");
+            m_Tasks.ProcTaskToTslFile(tsl, task);
+            Assert.Contains("12", File.ReadAllLines(tsl));
+        }
+
+        [Fact]
+        public void AnalysisReportsLongAndDecimalOperands()
+        {
+            TaskDBS._ProcTask task = Import(SampleTask.Write(m_Temp.Dir));
+            task.Macro[0].MacroInfo.Add(Step(TaskDBS._MacroCommand.PUT, "1", "ABCDEFGHIJKLMNOPQRST"));
+            task.Macro[0].MacroInfo.Add(Step(TaskDBS._MacroCommand.RCV, "1.5", "CODE"));
+            List<string> errors = new List<string>();
+            m_Tasks.AnalysisProcedureTask(task, ref errors);
+            Assert.Equal(2, errors.Count);
+            Assert.Contains("less than 18 bytes", errors[0]);
+            Assert.Contains("between 0(0s)to 32767", errors[1]);
+        }
+
         [Fact]
         public void SampleCompilesIntoLinkFile()
         {
