@@ -69,6 +69,7 @@ namespace WinTaskGen_Advenced_v5._4
             {
                 this.Close();
                 this.Dispose();
+                return;
             }
             
             panMsg.BringToFront();

@@ -235,7 +235,7 @@ namespace WinTaskGen_Advenced_v5._4
                     return ("System variable name can not be named !!");
                 }
             }
-            if (m_ProcTask.Procedure.Count >= 8)
+            if (Append == true && m_ProcTask.Procedure.Count >= 8)
             {
                 return ("Procedure tasks can not exceed 8 !!");
             }

@@ -151,8 +151,11 @@ namespace WinTaskGen_Advenced_v5._4
         }
         private void btnFree_TaskModify_Click(object sender, EventArgs e)
         {
-            // Assumes a row is selected; the row's list position must match its position in
-            // m_FreeTask.TaskInfo.
+            // The row's list position must match its position in m_FreeTask.TaskInfo.
+            if (lvwFreeTask.SelectedItems.Count <= 0)
+            {
+                return;
+            }
             int idx = lvwFreeTask.SelectedItems[0].Index;
             string TaskCheck = FreeTaskCheck(idx, false);
             if (TaskCheck == "")

@@ -127,6 +127,22 @@ namespace TaskGen.Tests
         }
 
         [Fact]
+        public void EighthProcedureCanBeModified()
+        {
+            AppendProcTask("EIGHT");
+            for (int i = 1; i <= 8; i++)
+            {
+                m_Main.Get<TextBox>("txtProc_ProcName").Text = "P" + i;
+                m_Main.Click("btnProc_ProcAppand");
+            }
+            m_Main.Get<TextBox>("txtProc_SelectPrompting").Text = "Changed";
+            m_Main.Click("btnProc_ProcModify");
+            ListView procedures = m_Main.Get<ListView>("lvwProcedure");
+            Assert.Equal(8, procedures.Items.Count);
+            Assert.Equal("Changed", procedures.Items[7].SubItems[4].Text);
+        }
+
+        [Fact]
         public void DeviceSettingsAreShownAndSent()
         {
             Tab(2);
@@ -240,6 +256,9 @@ namespace TaskGen.Tests
             m_Main.Click("btnFree_TaskAppend");
             m_Main.Get<TextBox>("txtFree_FieldName").Text = "QTY";
             m_Main.Click("btnFree_TaskAppend");
+            m_Main.Get<ListView>("lvwFreeTask").SelectedItems.Cast<ListViewItem>().ToList().ForEach(row => row.Selected = false);
+            m_Main.Get<TextBox>("txtFree_FieldName").Text = "COUNT";
+            m_Main.Click("btnFree_TaskModify");
 
             m_Main.Click("btnFree_Download");
             m_Main.Pump(() => m_Main.Messages.Any(m => m.StartsWith("Download free task completed")));
