@@ -289,8 +289,7 @@ namespace WinTaskGen_Advenced_v5._4
 		/// Returns an empty string when the name in the text box is acceptable, otherwise a
 		/// message. It checks the 16-field limit, blank names, reserved names (case-insensitive)
 		/// and clashes (case-sensitive) with procedures, variables, structures, fields of every
-		/// structure and macros. idx is skipped only when Append is false, and it is skipped in
-		/// every structure, not just this one.
+		/// structure and macros. Field idx of this structure is skipped only when Append is false.
 		/// </summary>
 		private string FieldCheck(int idx, bool Append)
 		{
@@ -302,9 +301,8 @@ namespace WinTaskGen_Advenced_v5._4
 			
 			fName = txtFieldName.Text.Trim();
 
-			// The 16-field limit is also checked on Modify, so editing any field of a full
-			// structure is refused.
-			if (m_ProcTask.DataStruc[m_Index].Fields.Count >= 16)
+			// The 16-field limit applies only to new fields.
+			if (Append && m_ProcTask.DataStruc[m_Index].Fields.Count >= 16)
 				return "Fields can not exceed 16 !!";				
 
 			if (txtFieldName.Text.Trim() == "")
@@ -334,7 +332,7 @@ namespace WinTaskGen_Advenced_v5._4
 					return "Name repeated declaration with [Data Table] !!";
 				for (m = 0 ; m < m_ProcTask.DataStruc[l].Fields.Count ; m++)
 				{
-					if (Append || m != idx)
+					if (Append || l != m_Index || m != idx)
                     {
 						if (m_ProcTask.DataStruc[l].Fields[m].FieldName.Trim() == fName)
 							return "Name repeated declaration with [Field] !!";
@@ -537,6 +535,8 @@ namespace WinTaskGen_Advenced_v5._4
 		/// </summary>
 		private void btnField_Modify_Click(object sender, System.EventArgs e)
 		{
+			if (lvwField.SelectedItems.Count <= 0)
+				return;
 			int idx = lvwField.SelectedItems[0].Index;
 
 			string s = FieldCheck(idx, false);
@@ -645,7 +645,7 @@ namespace WinTaskGen_Advenced_v5._4
 
 		/// <summary>
 		/// Swaps the selected field with the one above by rebuilding it from the list's sub-items.
-		/// Sub-item 8, not the display text, gives the input mode. Table cells are not reordered.
+		/// Sub-item 8, not the display text, gives the input mode. Table cells swap with it.
 		/// </summary>
 		private void btnField_UP_Click(object sender, System.EventArgs e)
 		{
@@ -668,8 +668,10 @@ namespace WinTaskGen_Advenced_v5._4
 				field.DataCheckEditing = item.SubItems[7].Text;
 				m_ProcTask.DataStruc[m_Index].Fields.RemoveAt(idx);
                 m_ProcTask.DataStruc[m_Index].Fields.Insert(idx - 1, field);
+				SwapTableCells(idx - 1);
 
 				ToUpdateProcTaskInfo();
+				ShowColumn();
 
 				// The copy is inserted above and the original removed afterward. The rows are then
 				// renumbered from 1.
@@ -689,7 +691,7 @@ namespace WinTaskGen_Advenced_v5._4
 
 		/// <summary>
 		/// Swaps the selected field with the one below. Inserting at idx + 2 before removing idx
-		/// leaves the field at idx + 1. Table cells are not reordered.
+		/// leaves the field at idx + 1. Table cells swap with it.
 		/// </summary>
 		private void btnField_Down_Click(object sender, System.EventArgs e)
 		{
@@ -713,8 +715,10 @@ namespace WinTaskGen_Advenced_v5._4
 				field.DataCheckEditing = item.SubItems[7].Text;
 				m_ProcTask.DataStruc[m_Index].Fields.Insert(idx + 2, field);
                 m_ProcTask.DataStruc[m_Index].Fields.RemoveAt(idx);
+				SwapTableCells(idx);
 
 				ToUpdateProcTaskInfo();
+				ShowColumn();
 
 				ListViewItem lvw = lvwField.Items.Insert(item.Index + 2, item.Index.ToString());
 				int i;
@@ -731,10 +735,24 @@ namespace WinTaskGen_Advenced_v5._4
 		}
 
 		/// <summary>
+		/// Swaps the cells of field left and the field after it in every table row.
+		/// </summary>
+		private void SwapTableCells(int left)
+		{
+			System.Collections.Generic.List<string> table = m_ProcTask.DataStruc[m_Index].Table;
+			for (int i = left; i + 1 < table.Count; i += m_ProcTask.DataStruc[m_Index].Fields.Count)
+			{
+				string cell = table[i];
+				table[i] = table[i + 1];
+				table[i + 1] = cell;
+			}
+		}
+
+		/// <summary>
 		/// Expects a header line of two space-separated numbers, then one cell per line. The old
-		/// table is cleared before the header is checked, so a file with a bad header leaves the
-		/// table empty and that empty table is still saved. Non-empty lines that start outside
-		/// printable ASCII are skipped. The header counts are not compared to the field count.
+		/// table is replaced only when the header is good; an empty file or a bad header keeps it.
+		/// Non-empty lines that start outside printable ASCII are skipped. The header counts are
+		/// not compared to the field count.
 		/// </summary>
 		private void btnLoadTable_Click(object sender, System.EventArgs e)
 		{
@@ -747,12 +765,13 @@ namespace WinTaskGen_Advenced_v5._4
                 System.IO.StreamReader objTable = new System.IO.StreamReader(OpenFile.FileName, Encoding.Default);
                 string[] TableInfo = new string[0];
                 string TabRecord = objTable.ReadLine();
-                m_ProcTask.DataStruc[m_Index].Table.Clear();
                 char Code;
 
-                TableInfo = TabRecord.Split(' ');
+                if (TabRecord != null)
+                    TableInfo = TabRecord.Split(' ');
                 if (TableInfo.Length == 2 && IsNumeric(TableInfo[0]) && IsNumeric(TableInfo[1]))
                 {
+                    m_ProcTask.DataStruc[m_Index].Table.Clear();
                     TabRecord = objTable.ReadLine();
                     while (TabRecord != null)
                     {
@@ -813,7 +832,7 @@ namespace WinTaskGen_Advenced_v5._4
 				FieldCount = m_ProcTask.DataStruc[m_Index].Fields.Count;
 				// The header is written as a 5-digit row count and a 2-digit field count, for
 				// example "00012 03". It matches the two-number header Load expects.
-				TableCount = m_ProcTask.DataStruc[m_Index].Table.Count / FieldCount;
+				TableCount = FieldCount > 0 ? m_ProcTask.DataStruc[m_Index].Table.Count / FieldCount : 0;
                 objTable.WriteLine(TableCount.ToString("00000")+" "+FieldCount.ToString("00"));
 
 				for( int j = 0 ; j < (m_ProcTask.DataStruc[m_Index].Table.Count);j++)

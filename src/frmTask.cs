@@ -1341,7 +1341,7 @@ namespace WinTaskGen_Advenced_v5._4
 								}
 							}
 						}
-						else if(nudVar_Decimal.Value > 0)
+						else if(e.KeyChar == '.' && nudVar_Decimal.Value > 0)
 						{
 							if(txtVar_InitVar.Text.IndexOf('.') >= 0)
 							{
@@ -1399,6 +1399,7 @@ namespace WinTaskGen_Advenced_v5._4
 							return;
 						frmMacro frm = new frmMacro(m_ProcTask, i);
 						frm.ShowDialog();
+						frm.Dispose();
 						frm = null;
 						return;
 					}
@@ -1440,14 +1441,17 @@ namespace WinTaskGen_Advenced_v5._4
                                     if (name.Length > 8)
                                         name = name.Substring(0, 8);
                                     txtMarco_Name.Text = name;
-                                    AddMacro();
+                                    string Error = AddMacro();
                                     // AddMacro may reject the name, for example as reserved or
-                                    // duplicate, and then shows no message; this check stops the
+                                    // duplicate; its message is shown and this check stops the
                                     // editor from opening in that case.
+                                    if (Error != "")
+                                        MessageBox.Show(Error, "System Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                     if (lvwMarco.Items.Count <= 0 || lvwMarco.SelectedItems.Count <= 0)
                                         return;
                                     frmMacro frm = new frmMacro(m_ProcTask, lvwMarco.SelectedItems[0].Index);
                                     frm.ShowDialog();
+                                    frm.Dispose();
                                     frm = null;
                                 }
                             }
@@ -1566,9 +1570,8 @@ namespace WinTaskGen_Advenced_v5._4
 			bool Notask = (lvwTask.Items.Count > 0) ? false : true;
 			if(Error == "")
 			{
-				// The new command goes before the selected row. With rows present this needs a
-				// selection, because SelectedItems[0] is read without a check.
-				int RN = (Notask) ? 0 : lvwTask.SelectedItems[0].Index;
+				// The new command goes before the selected row, or first when no row is selected.
+				int RN = (lvwTask.SelectedItems.Count > 0) ? lvwTask.SelectedItems[0].Index : 0;
 				TaskDBS._ProceTaskInfo TaskInfo = new TaskDBS._ProceTaskInfo();
 				string Parameter = (cbxCommand.SelectedIndex == 0 || cbxCommand.SelectedIndex == 3 || cbxCommand.SelectedIndex == 4) ? cbxMarco.Text.Trim() : "";
 				TaskInfo.Command = (TaskDBS._ProcCommand)cbxCommand.SelectedIndex;
@@ -1784,6 +1787,7 @@ namespace WinTaskGen_Advenced_v5._4
 				return;
 			frmMacro frm = new frmMacro(m_ProcTask, lvwMarco.SelectedItems[0].Index);
 			frm.ShowDialog();
+			frm.Dispose();
 			frm = null;
 		}
 
@@ -2037,6 +2041,7 @@ namespace WinTaskGen_Advenced_v5._4
 				return;
 			frmMacro frm = new frmMacro(m_ProcTask, lvwMarco.SelectedItems[0].Index);
 			frm.ShowDialog();
+			frm.Dispose();
 			frm = null;
 		}
 
@@ -2069,6 +2074,7 @@ namespace WinTaskGen_Advenced_v5._4
 				return;
 			frmStruct frm = new frmStruct(m_ProcTask, lvwDataStruc.SelectedItems[0].Index);
 			frm.ShowDialog();
+			frm.Dispose();
 			frm = null;
 		}
 
@@ -2145,6 +2151,10 @@ namespace WinTaskGen_Advenced_v5._4
 				TaskDBS._DataStruc Table = new TaskDBS._DataStruc();
 				Table.Initialize();
 				Table.StrucName = txtForm_Name.Text.Trim();
+				// A form appended with no type chosen, as when the type box is disabled, is a
+				// data form.
+				if(cbxForm_Type.SelectedIndex < 0)
+					cbxForm_Type.SelectedIndex = 0;
 				Table.StrucType = (TaskDBS._DataType)cbxForm_Type.SelectedIndex;
 				Table.MaxRecords = (int)nudForm_MaxRecord.Value;
 				m_ProcTask.DataStruc.Add(Table);
@@ -2340,6 +2350,7 @@ namespace WinTaskGen_Advenced_v5._4
 				return;
             frmStruct frm = new frmStruct(m_ProcTask, lvwDataStruc.SelectedItems[0].Index);
             frm.ShowDialog();
+            frm.Dispose();
             frm = null;
         }
 
@@ -2441,6 +2452,8 @@ namespace WinTaskGen_Advenced_v5._4
 				int RN = lvwVariable.Items.Count + 1;
 				TaskDBS._Variable Variable = new TaskDBS._Variable();
 				Variable.VarName = txtVar_Name.Text.Trim();
+				if(cbxVar_Type.SelectedIndex < 0)
+					cbxVar_Type.SelectedIndex = 0;
 				Variable.VarType = (TaskDBS._VariableType)cbxVar_Type.SelectedIndex;
 				Variable.Length = (int)nudVar_Length.Value;
 				Variable.Decimal = (int)nudVar_Decimal.Value;

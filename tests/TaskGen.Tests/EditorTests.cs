@@ -110,13 +110,116 @@ namespace TaskGen.Tests
                 Click(form, "btnMEdit_Up_Click");
                 Assert.Equal(compare, steps[1]);
 
-                rows.SelectedItems.Cast<ListViewItem>().ToList().ForEach(row => row.Selected = false);
+                rows.SelectedItems.Clear();
                 Click(form, "btnMEdit_Modify_Click");
                 FormDriver.Get<ComboBox>(form, "cbxMEdit_Command").SelectedIndex = (int)TaskDBS._MacroCommand.END;
                 Click(form, "btnMEdit_Insert_Click");
             }
             Assert.Equal(TaskDBS._MacroCommand.END, steps[0].Command);
             Assert.Equal(compare, steps[2]);
+        }
+
+        [Fact]
+        public void CommandsAndTypelessFormsAndVariablesAreAdded()
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
+            task.DataStruc.Clear();
+            task.Variable.Clear();
+
+            using (frmTask form = new frmTask(task, 0))
+            {
+                form.Show();
+                FormDriver.Get<ListView>(form, "lvwTask").SelectedItems.Clear();
+                FormDriver.Get<ComboBox>(form, "cbxCommand").SelectedIndex = (int)TaskDBS._ProcCommand.LST;
+                Click(form, "btnTask_Insert_Click");
+                FormDriver.Get<TextBox>(form, "txtForm_Name").Text = "LOG";
+                Click(form, "btnForm_Append_Click");
+                FormDriver.Get<TextBox>(form, "txtVar_Name").Text = "NOTE";
+                Click(form, "btnVar_Append_Click");
+            }
+            using (frmTask again = new frmTask(task, 0))
+                again.Show();
+            Assert.Equal(TaskDBS._ProcCommand.LST, task.Procedure[0].TaskInfo[0].Command);
+            Assert.Equal(TaskDBS._DataType.D, Assert.Single(task.DataStruc).StrucType);
+            Assert.Equal(TaskDBS._VariableType.String, Assert.Single(task.Variable).VarType);
+        }
+
+        [Fact]
+        public void FieldsMoveWithTheirTableCells()
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
+
+            using (frmStruct form = new frmStruct(task, 2))
+            {
+                form.Show();
+                ListView fields = FormDriver.Get<ListView>(form, "lvwField");
+                fields.Items[1].Selected = true;
+                Click(form, "btnField_UP_Click");
+                fields.SelectedItems.Clear();
+                Click(form, "btnField_Modify_Click");
+                Assert.Equal("1.50", FormDriver.Get<ListView>(form, "lvwTable").Items[0].SubItems[1].Text);
+            }
+            Assert.Equal(new[] { "PVAL", "PCODE" }, task.DataStruc[2].Fields.ConvertAll(f => f.FieldName).ToArray());
+            Assert.Equal(new[] { "1.50", "4711", "2.75", "4712" }, task.DataStruc[2].Table.ToArray());
+        }
+
+        [Fact]
+        public void FieldOfAFullStructureCanBeModified()
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
+
+            using (frmStruct form = new frmStruct(task, 1))
+            {
+                form.Show();
+                TextBox name = FormDriver.Get<TextBox>(form, "txtFieldName");
+                for (int i = 2; i <= 16; i++)
+                {
+                    name.Text = "F" + i;
+                    Click(form, "btnField_Append_Click");
+                }
+                FormDriver.Get<ListView>(form, "lvwField").Items[0].Selected = true;
+                name.Text = "ITEMNO";
+                Click(form, "btnField_Modify_Click");
+            }
+            Assert.Equal(16, task.DataStruc[1].Fields.Count);
+            Assert.Equal("ITEMNO", task.DataStruc[1].Fields[0].FieldName);
+        }
+
+        [Theory]
+        [InlineData("")]
+        [InlineData("PRICES\r\n9999\r\n")]
+        public void TableFileWithoutHeaderKeepsTheTable(string text)
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".tbl");
+            File.WriteAllText(file, text);
+
+            using (frmStruct form = new frmStruct(task, 2))
+            {
+                form.Show();
+                m_Main.Answers.Enqueue(file);
+                Click(form, "btnLoadTable_Click");
+            }
+            File.Delete(file);
+            Assert.Equal(new[] { "4711", "1.50", "4712", "2.75" }, task.DataStruc[2].Table.ToArray());
+        }
+
+        [Fact]
+        public void TableOfAStructureWithoutFieldsIsSaved()
+        {
+            TaskDBS._ProcTask task = StoredSampleTask();
+            task.DataStruc[2].Fields.Clear();
+            task.DataStruc[2].Table.Clear();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".tbl");
+
+            using (frmStruct form = new frmStruct(task, 2))
+            {
+                form.Show();
+                m_Main.Answers.Enqueue(file);
+                Click(form, "btnSaveTable_Click");
+            }
+            Assert.Equal(new[] { "00000 00" }, File.ReadAllLines(file));
+            File.Delete(file);
         }
 
         [Fact]

@@ -256,7 +256,7 @@ namespace TaskGen.Tests
             m_Main.Click("btnFree_TaskAppend");
             m_Main.Get<TextBox>("txtFree_FieldName").Text = "QTY";
             m_Main.Click("btnFree_TaskAppend");
-            m_Main.Get<ListView>("lvwFreeTask").SelectedItems.Cast<ListViewItem>().ToList().ForEach(row => row.Selected = false);
+            m_Main.Get<ListView>("lvwFreeTask").SelectedItems.Clear();
             m_Main.Get<TextBox>("txtFree_FieldName").Text = "COUNT";
             m_Main.Click("btnFree_TaskModify");
 
