@@ -376,12 +376,12 @@ namespace WinTaskGen_Advenced_v5._4
                         // Inner spaces are removed, so "AB CD" becomes "ABCD".
                         fieldName = fieldName.Replace(" ", "");
                         info.FieldName = fieldName;
-                        // Defaults apply when a column is not a whole number: Min 1, Max 0x40 (64).
+                        // Defaults apply when a column is not a whole number: Min 1, Max 64.
                         info.Min = 1;
                         if (IsInteger(line.Substring(11, 2))) {
                             info.Min = int.Parse(line.Substring(11, 2));
                         }
-                        info.Max = 0x40;
+                        info.Max = 64;
                         if (IsInteger(line.Substring(14, 2))) {
                             info.Max = int.Parse(line.Substring(14, 2));
                         }
@@ -394,11 +394,10 @@ namespace WinTaskGen_Advenced_v5._4
                             position = 4;
                         }
                         info.InputMode = (byte)position;
-                        // 0x11 = 17, 0x10 = 16, 0x22 = 34, 0x20 = 32, 0x43 = 67: the same columns
-                        // the database records use.
-                        info.Prompt = line.Substring(0x11, 0x10).Trim();
-                        info.DataCheckEditing = line.Substring(0x22, 0x20).Trim();
-                        info.Store = ((line.Substring(0x43, 1) == "Y") ? true : false);
+                        // The same columns the database records use.
+                        info.Prompt = line.Substring(17, 16).Trim();
+                        info.DataCheckEditing = line.Substring(34, 32).Trim();
+                        info.Store = ((line.Substring(67, 1) == "Y") ? true : false);
                         FreeTask.TaskInfo.Add(info);
                     }
                 }
@@ -417,19 +416,18 @@ namespace WinTaskGen_Advenced_v5._4
         public void FreeTaskToTsfFile(string tsfFile, _FreeTask FreeTask)
         {
             StreamWriter writer = new StreamWriter(tsfFile, false, System.Text.Encoding.Default);
-            String[] inputTypes = new string[5] { "K", "S", "B", "A", "A" };
             string padding;
             string line;
 
             for (int i = 0; i <= FreeTask.TaskInfo.Count - 1; i++) {
                 padding = new string(' ', 8 - FreeTask.TaskInfo[i].FieldName.Length);
                 line = FreeTask.TaskInfo[i].FieldName + padding + " ";
-                line = line + inputTypes[FreeTask.TaskInfo[i].InputMode] + " ";
+                line = line + InputType[FreeTask.TaskInfo[i].InputMode] + " ";
                 line = line + FreeTask.TaskInfo[i].Min.ToString("00") + " ";
                 line = line + FreeTask.TaskInfo[i].Max.ToString("00") + " ";
-                padding = new string(' ', 0x10 - FreeTask.TaskInfo[i].Prompt.Length);
+                padding = new string(' ', 16 - FreeTask.TaskInfo[i].Prompt.Length);
                 line = line + FreeTask.TaskInfo[i].Prompt + padding + " ";
-                padding = new string(' ', 0x20 - FreeTask.TaskInfo[i].DataCheckEditing.Length);
+                padding = new string(' ', 32 - FreeTask.TaskInfo[i].DataCheckEditing.Length);
                 line = line + FreeTask.TaskInfo[i].DataCheckEditing + padding + " ";
                 line = line + (FreeTask.TaskInfo[i].Store ? "Y" : "N");
                 writer.WriteLine(line);
@@ -484,9 +482,9 @@ namespace WinTaskGen_Advenced_v5._4
                                             info.InputMode = 2;
                                             break;
                                         case "A":
-                                            // 0x10 = 16. This Min value is what separates mode 3
-                                            // from mode 4, since both are stored as "A".
-                                            if (info.Min == 0x10) {
+                                            // This Min value is what separates mode 3 from
+                                            // mode 4, since both are stored as "A".
+                                            if (info.Min == 16) {
                                                 info.InputMode = 3;
                                                 break;
                                             }
@@ -588,9 +586,9 @@ namespace WinTaskGen_Advenced_v5._4
                 line = line + InputType[FreeTask.TaskInfo[i].InputMode] + " ";
                 line = line + FreeTask.TaskInfo[i].Min.ToString("00") + " ";
                 line = line + FreeTask.TaskInfo[i].Max.ToString("00") + " ";
-                padding = new string(' ', 0x10 - FreeTask.TaskInfo[i].Prompt.Length);
+                padding = new string(' ', 16 - FreeTask.TaskInfo[i].Prompt.Length);
                 line = line + FreeTask.TaskInfo[i].Prompt + padding + " ";
-                padding = new string(' ', 0x20 - FreeTask.TaskInfo[i].DataCheckEditing.Length);
+                padding = new string(' ', 32 - FreeTask.TaskInfo[i].DataCheckEditing.Length);
                 line = line + FreeTask.TaskInfo[i].DataCheckEditing + padding + " ";
                 line = line + (FreeTask.TaskInfo[i].Store ? "Y" : "N");
                 line = line + "\r\n";
@@ -680,7 +678,7 @@ namespace WinTaskGen_Advenced_v5._4
             Error.Clear();
             if (FreeTask.TaskInfo.Count > 0) {
                 for (int i = 0; i <= FreeTask.TaskInfo.Count - 1; i++) {
-                    if ((FreeTask.TaskInfo[i].InputMode == 3) || (FreeTask.TaskInfo[i].InputMode == 4)) {
+                    if ((FreeTask.TaskInfo[i].InputMode == (int)_eFreeTaskInputType.GSHFType_Time_Long) || (FreeTask.TaskInfo[i].InputMode == (int)_eFreeTaskInputType.GSHFType_Time_Short)) {
                         timeFields++;
                         // Fires only when the list has exactly one entry, so it is added at most
                         // once.
