@@ -535,7 +535,7 @@ namespace WinTaskGen_Advenced_v5._4
                 item.SubItems.Add(m_FreeTask.TaskInfo[i].FieldName);
                 // InputMode is used as an index into the input-mode combo, so the combo items must
                 // follow the enum order.
-                string im = cbxFree_InputMode.Items[(int)m_FreeTask.TaskInfo[i].InputMode].ToString();
+                string im = cbxFree_InputMode.Items[m_FreeTask.TaskInfo[i].InputMode].ToString();
                 item.SubItems.Add(im);
                 item.SubItems.Add(m_FreeTask.TaskInfo[i].Min.ToString());
                 item.SubItems.Add(m_FreeTask.TaskInfo[i].Max.ToString());

@@ -139,7 +139,7 @@ namespace WinTaskGen_Advenced_v5._4
             // Codabar STSP values 6 to 10 map to combo indexes 0 to 4; any other value shows no
             // selection.
             if (barcode_setting.CODABARInfo.STSP >= 6 && barcode_setting.CODABARInfo.STSP <= 10)
-                cbxProc_Coda_STSP.SelectedIndex = (int)(barcode_setting.CODABARInfo.STSP - 6);
+                cbxProc_Coda_STSP.SelectedIndex = barcode_setting.CODABARInfo.STSP - 6;
             else
                 cbxProc_Coda_STSP.SelectedIndex = -1;
 

@@ -736,7 +736,7 @@ namespace WinTaskGen_Advenced_v5._4
                     break;
 
                 case "cbxPowerUpScan":
-                    m_Result = m_TaskGen.SetPowerUpScan(((int)cbxPowerUpScan.SelectedIndex == 1) ? true : false);
+                    m_Result = m_TaskGen.SetPowerUpScan((cbxPowerUpScan.SelectedIndex == 1) ? true : false);
                     break;
 
                 case "cbxDateFormat":

@@ -661,8 +661,8 @@ namespace WinTaskGen_Advenced_v5._4
 				field = new TaskDBS._Fields();
 				field.FieldName = item.SubItems[1].Text;
 				field.InputMode = (TaskDBS._InputMode)Byte.Parse(item.SubItems[8].Text);
-				field.Min = (int)int.Parse(item.SubItems[3].Text);
-				field.Max = (int)int.Parse(item.SubItems[4].Text);
+				field.Min = int.Parse(item.SubItems[3].Text);
+				field.Max = int.Parse(item.SubItems[4].Text);
 				field.Prompt = item.SubItems[5].Text;
 				field.Store = (Convert.ToString(item.SubItems[6].Text) == "True");
 				field.DataCheckEditing = item.SubItems[7].Text;
@@ -708,8 +708,8 @@ namespace WinTaskGen_Advenced_v5._4
 				field = new TaskDBS._Fields();
 				field.FieldName = item.SubItems[1].Text;
 				field.InputMode = (TaskDBS._InputMode) Byte.Parse(item.SubItems[8].Text);
-				field.Min = (int)int.Parse(item.SubItems[3].Text);
-				field.Max = (int)int.Parse(item.SubItems[4].Text);
+				field.Min = int.Parse(item.SubItems[3].Text);
+				field.Max = int.Parse(item.SubItems[4].Text);
 				field.Prompt = item.SubItems[5].Text;
 				field.Store = (Convert.ToString(item.SubItems[6].Text) == "True");
 				field.DataCheckEditing = item.SubItems[7].Text;

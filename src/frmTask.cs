@@ -1939,7 +1939,7 @@ namespace WinTaskGen_Advenced_v5._4
 								// Every MAC command in every procedure of the project that names
 								// the old macro is pointed at the new name, so renaming does not
 								// leave references dangling.
-								if(((TaskDBS._ProcCommand)m_ProcTask.Procedure[i].TaskInfo[j].Command == TaskDBS._ProcCommand.MAC) && m_ProcTask.Procedure[i].TaskInfo[j].Parameter == MacroName)
+								if((m_ProcTask.Procedure[i].TaskInfo[j].Command == TaskDBS._ProcCommand.MAC) && m_ProcTask.Procedure[i].TaskInfo[j].Parameter == MacroName)
 								{
 									TaskInfo.Command = TaskDBS._ProcCommand.MAC;
 									TaskInfo.Parameter = txtMarco_Name.Text.Trim();
@@ -1997,7 +1997,7 @@ namespace WinTaskGen_Advenced_v5._4
 						{
 							// A macro still used by any MAC command in any procedure cannot be
 							// deleted; the first user found is reported and nothing is removed.
-							if(((TaskDBS._ProcCommand)m_ProcTask.Procedure[i].TaskInfo[j].Command == TaskDBS._ProcCommand.MAC) && m_ProcTask.Procedure[i].TaskInfo[j].Parameter == MacroName)
+							if((m_ProcTask.Procedure[i].TaskInfo[j].Command == TaskDBS._ProcCommand.MAC) && m_ProcTask.Procedure[i].TaskInfo[j].Parameter == MacroName)
 							{
 								MessageBox.Show("[P." + m_ProcTask.Procedure[i].ProcName + "] refers to the macro , if you want to remove Please modify command of [P." + m_ProcTask.Procedure[i].ProcName + "] !!", "System Message", MessageBoxButtons.OK, MessageBoxIcon.Question);
 								return;
