@@ -133,7 +133,7 @@ namespace WinTaskGen_Advenced_v5._4
             // The check may rewrite the operand text, for example by adding quotes or clearing an
             // operand the command does not use. The step is built from the text after this
             // rewrite.
-            Msg = MarcoCommandCheck();
+            Msg = MacroCommandCheck();
             apmode = false;
             if (Msg == "")
             {
@@ -185,7 +185,7 @@ namespace WinTaskGen_Advenced_v5._4
             // apmode = true for the same reason as in Append: no existing label row is being
             // replaced.
             apmode = true;
-            string Msg = MarcoCommandCheck();
+            string Msg = MacroCommandCheck();
             apmode = false;
             // BlnBottom is true only when the list is empty. In that case the new step goes in at
             // index 0.
@@ -262,7 +262,7 @@ namespace WinTaskGen_Advenced_v5._4
             // apmode = false makes CheckLBL skip the selected row, so a label keeps passing the
             // duplicate check when it is saved again under its own name.
             apmode = false;
-            Msg = MarcoCommandCheck();
+            Msg = MacroCommandCheck();
             if (Msg == "")
             {
                 ListViewItem lvwItem = this.lvwMEdit.SelectedItems[0];
@@ -1555,8 +1555,8 @@ namespace WinTaskGen_Advenced_v5._4
             }
             return Msg;
         }
-        //+++MarcoCommandCheck++++++++++++++++++++++++++++++++++++
-        private string MarcoCommandCheck()
+        //+++MacroCommandCheck++++++++++++++++++++++++++++++++++++
+        private string MacroCommandCheck()
         {
             string Msg = "";
             // A command without a case returns "" and is saved as it is.

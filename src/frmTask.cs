@@ -86,7 +86,7 @@ namespace WinTaskGen_Advenced_v5._4
 		internal System.Windows.Forms.PictureBox pcxLogo;
 		internal System.Windows.Forms.Label lblCompany;
 		internal System.Windows.Forms.Label lblTitle;
-		private System.Windows.Forms.ComboBox cbxMarco;
+		private System.Windows.Forms.ComboBox cbxMacro;
 		internal System.Windows.Forms.Button btnForm_Down;
 		internal System.Windows.Forms.Button btnForm_Up;
 		internal System.Windows.Forms.Button btnForm_Edit;
@@ -110,15 +110,15 @@ namespace WinTaskGen_Advenced_v5._4
 		internal System.Windows.Forms.Button btnTask_Modify;
 		private System.Windows.Forms.Panel panProcedure;
 		private System.Windows.Forms.Panel panMacro;
-		internal System.Windows.Forms.Button btnMarco_Edit;
-		internal System.Windows.Forms.Button btnMarco_Delete;
-		internal System.Windows.Forms.Button btnMarco_Modify;
-		internal System.Windows.Forms.Button btnMarco_Append;
-		private System.Windows.Forms.ListView lvwMarco;
-		private System.Windows.Forms.ColumnHeader cohMarco_Index;
-		private System.Windows.Forms.ColumnHeader cohMarco_Name;
-		private System.Windows.Forms.TextBox txtMarco_Name;
-		private System.Windows.Forms.Label lblMarco_Name;
+		internal System.Windows.Forms.Button btnMacro_Edit;
+		internal System.Windows.Forms.Button btnMacro_Delete;
+		internal System.Windows.Forms.Button btnMacro_Modify;
+		internal System.Windows.Forms.Button btnMacro_Append;
+		private System.Windows.Forms.ListView lvwMacro;
+		private System.Windows.Forms.ColumnHeader cohMacro_Index;
+		private System.Windows.Forms.ColumnHeader cohMacro_Name;
+		private System.Windows.Forms.TextBox txtMacro_Name;
+		private System.Windows.Forms.Label lblMacro_Name;
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
@@ -151,15 +151,15 @@ namespace WinTaskGen_Advenced_v5._4
 			this.tbcProc = new System.Windows.Forms.TabControl();
 			this.tabMacro = new System.Windows.Forms.TabPage();
 			this.panMacro = new System.Windows.Forms.Panel();
-			this.txtMarco_Name = new System.Windows.Forms.TextBox();
-			this.btnMarco_Edit = new System.Windows.Forms.Button();
-			this.lvwMarco = new System.Windows.Forms.ListView();
-			this.cohMarco_Index = new System.Windows.Forms.ColumnHeader();
-			this.cohMarco_Name = new System.Windows.Forms.ColumnHeader();
-			this.btnMarco_Delete = new System.Windows.Forms.Button();
-			this.lblMarco_Name = new System.Windows.Forms.Label();
-			this.btnMarco_Modify = new System.Windows.Forms.Button();
-			this.btnMarco_Append = new System.Windows.Forms.Button();
+			this.txtMacro_Name = new System.Windows.Forms.TextBox();
+			this.btnMacro_Edit = new System.Windows.Forms.Button();
+			this.lvwMacro = new System.Windows.Forms.ListView();
+			this.cohMacro_Index = new System.Windows.Forms.ColumnHeader();
+			this.cohMacro_Name = new System.Windows.Forms.ColumnHeader();
+			this.btnMacro_Delete = new System.Windows.Forms.Button();
+			this.lblMacro_Name = new System.Windows.Forms.Label();
+			this.btnMacro_Modify = new System.Windows.Forms.Button();
+			this.btnMacro_Append = new System.Windows.Forms.Button();
 			this.tabForms = new System.Windows.Forms.TabPage();
 			this.btnForm_Down = new System.Windows.Forms.Button();
 			this.btnForm_Up = new System.Windows.Forms.Button();
@@ -186,7 +186,7 @@ namespace WinTaskGen_Advenced_v5._4
 			this.lvwTask = new System.Windows.Forms.ListView();
 			this.cohTask_Parameter = new System.Windows.Forms.ColumnHeader();
 			this.cohTask_ComIndex = new System.Windows.Forms.ColumnHeader();
-			this.cbxMarco = new System.Windows.Forms.ComboBox();
+			this.cbxMacro = new System.Windows.Forms.ComboBox();
 			this.btnTask_UP = new System.Windows.Forms.Button();
 			this.btnTask_Delete = new System.Windows.Forms.Button();
 			this.btnTask_Down = new System.Windows.Forms.Button();
@@ -496,127 +496,127 @@ namespace WinTaskGen_Advenced_v5._4
 			// 
 			// panMacro
 			// 
-			this.panMacro.Controls.Add(this.txtMarco_Name);
-			this.panMacro.Controls.Add(this.btnMarco_Edit);
-			this.panMacro.Controls.Add(this.lvwMarco);
-			this.panMacro.Controls.Add(this.btnMarco_Delete);
-			this.panMacro.Controls.Add(this.lblMarco_Name);
-			this.panMacro.Controls.Add(this.btnMarco_Modify);
-			this.panMacro.Controls.Add(this.btnMarco_Append);
+			this.panMacro.Controls.Add(this.txtMacro_Name);
+			this.panMacro.Controls.Add(this.btnMacro_Edit);
+			this.panMacro.Controls.Add(this.lvwMacro);
+			this.panMacro.Controls.Add(this.btnMacro_Delete);
+			this.panMacro.Controls.Add(this.lblMacro_Name);
+			this.panMacro.Controls.Add(this.btnMacro_Modify);
+			this.panMacro.Controls.Add(this.btnMacro_Append);
 			this.panMacro.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panMacro.Location = new System.Drawing.Point(3, 3);
 			this.panMacro.Name = "panMacro";
 			this.panMacro.Size = new System.Drawing.Size(386, 382);
 			this.panMacro.TabIndex = 172;
 			// 
-			// txtMarco_Name
+			// txtMacro_Name
 			// 
-			this.txtMarco_Name.Location = new System.Drawing.Point(93, 7);
-			this.txtMarco_Name.MaxLength = 8;
-			this.txtMarco_Name.Name = "txtMarco_Name";
-			this.txtMarco_Name.Size = new System.Drawing.Size(285, 23);
-			this.txtMarco_Name.TabIndex = 166;
-			this.txtMarco_Name.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Name_KeyPress);
+			this.txtMacro_Name.Location = new System.Drawing.Point(93, 7);
+			this.txtMacro_Name.MaxLength = 8;
+			this.txtMacro_Name.Name = "txtMacro_Name";
+			this.txtMacro_Name.Size = new System.Drawing.Size(285, 23);
+			this.txtMacro_Name.TabIndex = 166;
+			this.txtMacro_Name.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Name_KeyPress);
 			// 
-			// btnMarco_Edit
+			// btnMacro_Edit
 			// 
-			this.btnMarco_Edit.Enabled = false;
-			this.btnMarco_Edit.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnMarco_Edit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.btnMarco_Edit.ImageIndex = 7;
-			this.btnMarco_Edit.ImageList = this.imgMain;
-			this.btnMarco_Edit.Location = new System.Drawing.Point(279, 34);
-			this.btnMarco_Edit.Name = "btnMarco_Edit";
-			this.btnMarco_Edit.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.btnMarco_Edit.Size = new System.Drawing.Size(101, 27);
-			this.btnMarco_Edit.TabIndex = 171;
-			this.btnMarco_Edit.Text = "Edit Macro";
-			this.btnMarco_Edit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.btnMarco_Edit.UseVisualStyleBackColor = true;
-			this.btnMarco_Edit.Click += new System.EventHandler(this.btnMarco_Edit_Click);
+			this.btnMacro_Edit.Enabled = false;
+			this.btnMacro_Edit.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.btnMacro_Edit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.btnMacro_Edit.ImageIndex = 7;
+			this.btnMacro_Edit.ImageList = this.imgMain;
+			this.btnMacro_Edit.Location = new System.Drawing.Point(279, 34);
+			this.btnMacro_Edit.Name = "btnMacro_Edit";
+			this.btnMacro_Edit.RightToLeft = System.Windows.Forms.RightToLeft.No;
+			this.btnMacro_Edit.Size = new System.Drawing.Size(101, 27);
+			this.btnMacro_Edit.TabIndex = 171;
+			this.btnMacro_Edit.Text = "Edit Macro";
+			this.btnMacro_Edit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.btnMacro_Edit.UseVisualStyleBackColor = true;
+			this.btnMacro_Edit.Click += new System.EventHandler(this.btnMacro_Edit_Click);
 			// 
-			// lvwMarco
+			// lvwMacro
 			// 
-			this.lvwMarco.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {this.cohMarco_Index, this.cohMarco_Name});
-			this.lvwMarco.FullRowSelect = true;
-			this.lvwMarco.GridLines = true;
-			this.lvwMarco.Location = new System.Drawing.Point(6, 65);
-			this.lvwMarco.MultiSelect = false;
-			this.lvwMarco.Name = "lvwMarco";
-			this.lvwMarco.Size = new System.Drawing.Size(373, 310);
-			this.lvwMarco.TabIndex = 167;
-			this.lvwMarco.UseCompatibleStateImageBehavior = false;
-			this.lvwMarco.View = System.Windows.Forms.View.Details;
-			this.lvwMarco.SelectedIndexChanged += new System.EventHandler(this.lvwMarco_SelectedIndexChanged);
-			this.lvwMarco.DoubleClick += new System.EventHandler(this.lvwMarco_DoubleClick);
+			this.lvwMacro.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {this.cohMacro_Index, this.cohMacro_Name});
+			this.lvwMacro.FullRowSelect = true;
+			this.lvwMacro.GridLines = true;
+			this.lvwMacro.Location = new System.Drawing.Point(6, 65);
+			this.lvwMacro.MultiSelect = false;
+			this.lvwMacro.Name = "lvwMacro";
+			this.lvwMacro.Size = new System.Drawing.Size(373, 310);
+			this.lvwMacro.TabIndex = 167;
+			this.lvwMacro.UseCompatibleStateImageBehavior = false;
+			this.lvwMacro.View = System.Windows.Forms.View.Details;
+			this.lvwMacro.SelectedIndexChanged += new System.EventHandler(this.lvwMacro_SelectedIndexChanged);
+			this.lvwMacro.DoubleClick += new System.EventHandler(this.lvwMacro_DoubleClick);
 			// 
-			// cohMarco_Index
+			// cohMacro_Index
 			// 
-			this.cohMarco_Index.Text = "Index";
+			this.cohMacro_Index.Text = "Index";
 			// 
-			// cohMarco_Name
+			// cohMacro_Name
 			// 
-			this.cohMarco_Name.Text = "Macro Name";
-			this.cohMarco_Name.Width = 390;
+			this.cohMacro_Name.Text = "Macro Name";
+			this.cohMacro_Name.Width = 390;
 			// 
-			// btnMarco_Delete
+			// btnMacro_Delete
 			// 
-			this.btnMarco_Delete.Enabled = false;
-			this.btnMarco_Delete.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnMarco_Delete.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.btnMarco_Delete.ImageIndex = 5;
-			this.btnMarco_Delete.ImageList = this.imgMain;
-			this.btnMarco_Delete.Location = new System.Drawing.Point(159, 34);
-			this.btnMarco_Delete.Name = "btnMarco_Delete";
-			this.btnMarco_Delete.Size = new System.Drawing.Size(73, 27);
-			this.btnMarco_Delete.TabIndex = 170;
-			this.btnMarco_Delete.Text = "Delete";
-			this.btnMarco_Delete.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.btnMarco_Delete.UseVisualStyleBackColor = true;
-			this.btnMarco_Delete.Click += new System.EventHandler(this.btnMarco_Delete_Click);
+			this.btnMacro_Delete.Enabled = false;
+			this.btnMacro_Delete.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.btnMacro_Delete.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.btnMacro_Delete.ImageIndex = 5;
+			this.btnMacro_Delete.ImageList = this.imgMain;
+			this.btnMacro_Delete.Location = new System.Drawing.Point(159, 34);
+			this.btnMacro_Delete.Name = "btnMacro_Delete";
+			this.btnMacro_Delete.Size = new System.Drawing.Size(73, 27);
+			this.btnMacro_Delete.TabIndex = 170;
+			this.btnMacro_Delete.Text = "Delete";
+			this.btnMacro_Delete.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.btnMacro_Delete.UseVisualStyleBackColor = true;
+			this.btnMacro_Delete.Click += new System.EventHandler(this.btnMacro_Delete_Click);
 			// 
-			// lblMarco_Name
+			// lblMacro_Name
 			// 
-			this.lblMarco_Name.AutoSize = true;
-			this.lblMarco_Name.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMarco_Name.ForeColor = System.Drawing.Color.Black;
-			this.lblMarco_Name.Location = new System.Drawing.Point(5, 9);
-			this.lblMarco_Name.Name = "lblMarco_Name";
-			this.lblMarco_Name.Size = new System.Drawing.Size(93, 16);
-			this.lblMarco_Name.TabIndex = 165;
-			this.lblMarco_Name.Text = "Macro Name : ";
+			this.lblMacro_Name.AutoSize = true;
+			this.lblMacro_Name.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblMacro_Name.ForeColor = System.Drawing.Color.Black;
+			this.lblMacro_Name.Location = new System.Drawing.Point(5, 9);
+			this.lblMacro_Name.Name = "lblMacro_Name";
+			this.lblMacro_Name.Size = new System.Drawing.Size(93, 16);
+			this.lblMacro_Name.TabIndex = 165;
+			this.lblMacro_Name.Text = "Macro Name : ";
 			// 
-			// btnMarco_Modify
+			// btnMacro_Modify
 			// 
-			this.btnMarco_Modify.Enabled = false;
-			this.btnMarco_Modify.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnMarco_Modify.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.btnMarco_Modify.ImageIndex = 4;
-			this.btnMarco_Modify.ImageList = this.imgMain;
-			this.btnMarco_Modify.Location = new System.Drawing.Point(84, 34);
-			this.btnMarco_Modify.Name = "btnMarco_Modify";
-			this.btnMarco_Modify.Size = new System.Drawing.Size(73, 27);
-			this.btnMarco_Modify.TabIndex = 169;
-			this.btnMarco_Modify.Text = "Modify";
-			this.btnMarco_Modify.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.btnMarco_Modify.UseVisualStyleBackColor = true;
-			this.btnMarco_Modify.Click += new System.EventHandler(this.btnMarco_Modify_Click);
+			this.btnMacro_Modify.Enabled = false;
+			this.btnMacro_Modify.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.btnMacro_Modify.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.btnMacro_Modify.ImageIndex = 4;
+			this.btnMacro_Modify.ImageList = this.imgMain;
+			this.btnMacro_Modify.Location = new System.Drawing.Point(84, 34);
+			this.btnMacro_Modify.Name = "btnMacro_Modify";
+			this.btnMacro_Modify.Size = new System.Drawing.Size(73, 27);
+			this.btnMacro_Modify.TabIndex = 169;
+			this.btnMacro_Modify.Text = "Modify";
+			this.btnMacro_Modify.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.btnMacro_Modify.UseVisualStyleBackColor = true;
+			this.btnMacro_Modify.Click += new System.EventHandler(this.btnMacro_Modify_Click);
 			// 
-			// btnMarco_Append
+			// btnMacro_Append
 			// 
-			this.btnMarco_Append.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnMarco_Append.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.btnMarco_Append.ImageIndex = 3;
-			this.btnMarco_Append.ImageList = this.imgMain;
-			this.btnMarco_Append.Location = new System.Drawing.Point(4, 34);
-			this.btnMarco_Append.Name = "btnMarco_Append";
-			this.btnMarco_Append.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.btnMarco_Append.Size = new System.Drawing.Size(78, 27);
-			this.btnMarco_Append.TabIndex = 168;
-			this.btnMarco_Append.Text = "Append";
-			this.btnMarco_Append.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.btnMarco_Append.UseVisualStyleBackColor = true;
-			this.btnMarco_Append.Click += new System.EventHandler(this.btnMarco_Append_Click);
+			this.btnMacro_Append.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.btnMacro_Append.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.btnMacro_Append.ImageIndex = 3;
+			this.btnMacro_Append.ImageList = this.imgMain;
+			this.btnMacro_Append.Location = new System.Drawing.Point(4, 34);
+			this.btnMacro_Append.Name = "btnMacro_Append";
+			this.btnMacro_Append.RightToLeft = System.Windows.Forms.RightToLeft.No;
+			this.btnMacro_Append.Size = new System.Drawing.Size(78, 27);
+			this.btnMacro_Append.TabIndex = 168;
+			this.btnMacro_Append.Text = "Append";
+			this.btnMacro_Append.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.btnMacro_Append.UseVisualStyleBackColor = true;
+			this.btnMacro_Append.Click += new System.EventHandler(this.btnMacro_Append_Click);
 			// 
 			// tabForms
 			// 
@@ -889,15 +889,15 @@ namespace WinTaskGen_Advenced_v5._4
 			this.cohTask_ComIndex.Text = "ComIndex";
 			this.cohTask_ComIndex.Width = 0;
 			// 
-			// cbxMarco
+			// cbxMacro
 			// 
-			this.cbxMarco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbxMarco.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.cbxMarco.FormattingEnabled = true;
-			this.cbxMarco.Location = new System.Drawing.Point(95, 37);
-			this.cbxMarco.Name = "cbxMarco";
-			this.cbxMarco.Size = new System.Drawing.Size(208, 24);
-			this.cbxMarco.TabIndex = 186;
+			this.cbxMacro.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cbxMacro.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.cbxMacro.FormattingEnabled = true;
+			this.cbxMacro.Location = new System.Drawing.Point(95, 37);
+			this.cbxMacro.Name = "cbxMacro";
+			this.cbxMacro.Size = new System.Drawing.Size(208, 24);
+			this.cbxMacro.TabIndex = 186;
 			// 
 			// btnTask_UP
 			// 
@@ -1046,7 +1046,7 @@ namespace WinTaskGen_Advenced_v5._4
 			this.panProcedure.Controls.Add(this.btnTask_UP);
 			this.panProcedure.Controls.Add(this.cbxCommand);
 			this.panProcedure.Controls.Add(this.btnTask_Delete);
-			this.panProcedure.Controls.Add(this.cbxMarco);
+			this.panProcedure.Controls.Add(this.cbxMacro);
 			this.panProcedure.Controls.Add(this.lvwTask);
 			this.panProcedure.Controls.Add(this.btnTask_Down);
 			this.panProcedure.Controls.Add(this.label1);
@@ -1109,7 +1109,7 @@ namespace WinTaskGen_Advenced_v5._4
 		/// highlighted; the change handlers use them to reset the previous row.
 		/// </summary>
 		private int m_ProcIndex = -1;
-		private int m_MarcoIndex = -1;
+		private int m_MacroIndex = -1;
 		private int m_TableIndex = -1;
 		private int m_VarIndex = -1;
 		private TaskDBS._ProcTask m_ProcTask;
@@ -1156,23 +1156,23 @@ namespace WinTaskGen_Advenced_v5._4
 				m_ProcIndex = -1;
 			}
 
-			m_MarcoIndex = -1;
-			lvwMarco.Items.Clear();
+			m_MacroIndex = -1;
+			lvwMacro.Items.Clear();
 			for(int i=0; i<m_ProcTask.Macro.Count; i++)
 			{
-				item = lvwMarco.Items.Add("" + (i + 1));
+				item = lvwMacro.Items.Add("" + (i + 1));
 				item.SubItems.Add(m_ProcTask.Macro[i].MacroName.Trim());
 			}
-			if(lvwMarco.Items.Count > 0)
+			if(lvwMacro.Items.Count > 0)
 			{
-				btnMarco_Modify.Enabled = true;
-				btnMarco_Delete.Enabled = true;
-				btnMarco_Edit.Enabled = true;
-				lvwMarco.Items[0].Selected = true;
+				btnMacro_Modify.Enabled = true;
+				btnMacro_Delete.Enabled = true;
+				btnMacro_Edit.Enabled = true;
+				lvwMacro.Items[0].Selected = true;
 			}
 			else
 			{
-				txtMarco_Name.Text = "";
+				txtMacro_Name.Text = "";
 			}
 
 			//---------------------------[ Table ]
@@ -1374,10 +1374,10 @@ namespace WinTaskGen_Advenced_v5._4
 			m_ProcIndex = lvwTask.SelectedItems[0].Index;
 			System.Windows.Forms.ListViewItem item = lvwTask.SelectedItems[0];
 			// The command combo box is set from the hidden ComIndex column; this also fires
-			// cbxCommand_SelectedIndexChanged, which refills cbxMarco before the parameter text is
+			// cbxCommand_SelectedIndexChanged, which refills cbxMacro before the parameter text is
 			// set on the next line.
 			cbxCommand.SelectedIndex = int.Parse(item.SubItems[3].Text);
-			cbxMarco.Text = item.SubItems[2].Text;
+			cbxMacro.Text = item.SubItems[2].Text;
 			lvwTask.Items[m_ProcIndex].BackColor = System.Drawing.Color.RoyalBlue;
 			lvwTask.Items[m_ProcIndex].ForeColor = System.Drawing.Color.White;
 		}
@@ -1391,11 +1391,11 @@ namespace WinTaskGen_Advenced_v5._4
 			// parameter; other commands and unmatched names do nothing.
 			if(lvwTask.SelectedItems[0].SubItems[1].Text == "MAC")
 			{
-				for(i=0; i<lvwMarco.Items.Count; i++)
+				for(i=0; i<lvwMacro.Items.Count; i++)
 				{
-					if(lvwMarco.Items[i].SubItems[1].Text == lvwTask.SelectedItems[0].SubItems[2].Text)
+					if(lvwMacro.Items[i].SubItems[1].Text == lvwTask.SelectedItems[0].SubItems[2].Text)
 					{
-						if(lvwMarco.Items.Count <= 0 && lvwMarco.SelectedItems.Count <= 0)
+						if(lvwMacro.Items.Count <= 0 && lvwMacro.SelectedItems.Count <= 0)
 							return;
 						frmMacro frm = new frmMacro(m_ProcTask, i);
 						frm.ShowDialog();
@@ -1411,17 +1411,17 @@ namespace WinTaskGen_Advenced_v5._4
 		{
 			// The parameter choices depend on the command: macro names for MAC, all field names of
 			// every form for IPF and SBF, and none for LST, LOP and NRC.
-			cbxMarco.Items.Clear();
-			cbxMarco.Text = "";
+			cbxMacro.Items.Clear();
+			cbxMacro.Text = "";
 			switch(cbxCommand.SelectedIndex)
 			{
 				case 0: //MAC
-					cbxMarco.Items.Clear();
+					cbxMacro.Items.Clear();
                     for (int i = 0; i < m_ProcTask.Macro.Count; i++)
-                        cbxMarco.Items.Add(m_ProcTask.Macro[i].MacroName);
-					if(cbxMarco.Items.Count > 0)
+                        cbxMacro.Items.Add(m_ProcTask.Macro[i].MacroName);
+					if(cbxMacro.Items.Count > 0)
 					{
-						cbxMarco.SelectedIndex = 0;
+						cbxMacro.SelectedIndex = 0;
 					}
 					else
 					{
@@ -1440,16 +1440,16 @@ namespace WinTaskGen_Advenced_v5._4
                                     // name box.
                                     if (name.Length > 8)
                                         name = name.Substring(0, 8);
-                                    txtMarco_Name.Text = name;
+                                    txtMacro_Name.Text = name;
                                     string Error = AddMacro();
                                     // AddMacro may reject the name, for example as reserved or
                                     // duplicate; its message is shown and this check stops the
                                     // editor from opening in that case.
                                     if (Error != "")
                                         MessageBox.Show(Error, "System Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                    if (lvwMarco.Items.Count <= 0 || lvwMarco.SelectedItems.Count <= 0)
+                                    if (lvwMacro.Items.Count <= 0 || lvwMacro.SelectedItems.Count <= 0)
                                         return;
-                                    frmMacro frm = new frmMacro(m_ProcTask, lvwMarco.SelectedItems[0].Index);
+                                    frmMacro frm = new frmMacro(m_ProcTask, lvwMacro.SelectedItems[0].Index);
                                     frm.ShowDialog();
                                     frm.Dispose();
                                     frm = null;
@@ -1457,33 +1457,33 @@ namespace WinTaskGen_Advenced_v5._4
                             }
                         }
 					}
-					cbxMarco.Enabled = true;
+					cbxMacro.Enabled = true;
 					break;
 
 				case 1: //LST
 				case 2: //LOP
-					cbxMarco.Enabled = false;
+					cbxMacro.Enabled = false;
 					break;
 
 				case 3: //IPF
 				case 4: //SBF
-					cbxMarco.Items.Clear();
+					cbxMacro.Items.Clear();
 					for(int i=0; i<m_ProcTask.DataStruc.Count; i++)
 					{
 						for(int j=0; j<m_ProcTask.DataStruc[i].Fields.Count; j++)
 						{
-							cbxMarco.Items.Add(m_ProcTask.DataStruc[i].Fields[j].FieldName);
+							cbxMacro.Items.Add(m_ProcTask.DataStruc[i].Fields[j].FieldName);
 						}
 					}
-					if(cbxMarco.Items.Count > 0)
+					if(cbxMacro.Items.Count > 0)
 					{
-						cbxMarco.SelectedIndex = 0;
+						cbxMacro.SelectedIndex = 0;
 					}
-					cbxMarco.Enabled = true;
+					cbxMacro.Enabled = true;
 					break;
 
 				case 5: //NRC
-					cbxMarco.Enabled = false;
+					cbxMacro.Enabled = false;
 					break;
 
 				default:
@@ -1499,7 +1499,7 @@ namespace WinTaskGen_Advenced_v5._4
 			// cleared, so those commands always store an empty parameter.
 			if(cbxCommand.SelectedIndex == 0 || cbxCommand.SelectedIndex == 3 || cbxCommand.SelectedIndex == 4)
 			{
-				if(cbxMarco.Text.Trim() == "")
+				if(cbxMacro.Text.Trim() == "")
 				{
 					ErrorText = "The parameters of this command can not be blank !!";
 				}
@@ -1511,8 +1511,8 @@ namespace WinTaskGen_Advenced_v5._4
                     case 1: //LST
                     case 2: //LOP
                     case 5: //NRC
-						cbxMarco.Items.Clear();
-						cbxMarco.Text = "";
+						cbxMacro.Items.Clear();
+						cbxMacro.Text = "";
                         break;
 					default:
                         break;
@@ -1530,7 +1530,7 @@ namespace WinTaskGen_Advenced_v5._4
 				TaskDBS._ProceTaskInfo TaskInfo = new TaskDBS._ProceTaskInfo();
 				// The stored command is the combo index cast to _ProcCommand, so the combo items
 				// must stay in the same order as that enum.
-				string Parameter = (cbxCommand.SelectedIndex == 0 || cbxCommand.SelectedIndex == 3 || cbxCommand.SelectedIndex == 4) ? cbxMarco.Text.Trim() : "";
+				string Parameter = (cbxCommand.SelectedIndex == 0 || cbxCommand.SelectedIndex == 3 || cbxCommand.SelectedIndex == 4) ? cbxMacro.Text.Trim() : "";
 				TaskInfo.Command = (TaskDBS._ProcCommand)cbxCommand.SelectedIndex;
 				TaskInfo.Parameter = Parameter;
 				// Every change is added to the in-memory project first and then written out by
@@ -1573,7 +1573,7 @@ namespace WinTaskGen_Advenced_v5._4
 				// The new command goes before the selected row, or first when no row is selected.
 				int RN = (lvwTask.SelectedItems.Count > 0) ? lvwTask.SelectedItems[0].Index : 0;
 				TaskDBS._ProceTaskInfo TaskInfo = new TaskDBS._ProceTaskInfo();
-				string Parameter = (cbxCommand.SelectedIndex == 0 || cbxCommand.SelectedIndex == 3 || cbxCommand.SelectedIndex == 4) ? cbxMarco.Text.Trim() : "";
+				string Parameter = (cbxCommand.SelectedIndex == 0 || cbxCommand.SelectedIndex == 3 || cbxCommand.SelectedIndex == 4) ? cbxMacro.Text.Trim() : "";
 				TaskInfo.Command = (TaskDBS._ProcCommand)cbxCommand.SelectedIndex;
 				TaskInfo.Parameter = Parameter;
 				m_ProcTask.Procedure[m_Index].TaskInfo.Insert(RN, TaskInfo);
@@ -1629,7 +1629,7 @@ namespace WinTaskGen_Advenced_v5._4
 			{
 				System.Windows.Forms.ListViewItem item = lvwTask.SelectedItems[0];
 				TaskDBS._ProceTaskInfo TaskInfo = new TaskDBS._ProceTaskInfo();
-				string Parameter = (cbxCommand.SelectedIndex == 0 || cbxCommand.SelectedIndex == 3 || cbxCommand.SelectedIndex == 4) ? cbxMarco.Text.Trim() : "";
+				string Parameter = (cbxCommand.SelectedIndex == 0 || cbxCommand.SelectedIndex == 3 || cbxCommand.SelectedIndex == 4) ? cbxMacro.Text.Trim() : "";
 				TaskInfo.Command = (TaskDBS._ProcCommand)cbxCommand.SelectedIndex;
                 TaskInfo.Parameter = Parameter;
 				// Replaces the entry by remove-and-insert at the same slot, so its position in the
@@ -1763,48 +1763,48 @@ namespace WinTaskGen_Advenced_v5._4
 			}
 		}
 
-		private void lvwMarco_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+		private void lvwMacro_SelectedIndexChanged(System.Object sender, System.EventArgs e)
 		{
-			if(lvwMarco.Items.Count <= 0)
+			if(lvwMacro.Items.Count <= 0)
 				return;
-			if(lvwMarco.SelectedItems.Count <= 0)
+			if(lvwMacro.SelectedItems.Count <= 0)
 				return;
-			if(m_MarcoIndex >= 0)
+			if(m_MacroIndex >= 0)
 			{
-				lvwMarco.Items[m_MarcoIndex].BackColor = System.Drawing.Color.White;
-				lvwMarco.Items[m_MarcoIndex].ForeColor = System.Drawing.Color.Black;
+				lvwMacro.Items[m_MacroIndex].BackColor = System.Drawing.Color.White;
+				lvwMacro.Items[m_MacroIndex].ForeColor = System.Drawing.Color.Black;
 			}
-			m_MarcoIndex = lvwMarco.SelectedItems[0].Index;
-			System.Windows.Forms.ListViewItem item = lvwMarco.SelectedItems[0];
-			txtMarco_Name.Text = item.SubItems[1].Text;
-			lvwMarco.Items[m_MarcoIndex].BackColor = System.Drawing.Color.RoyalBlue;
-			lvwMarco.Items[m_MarcoIndex].ForeColor = System.Drawing.Color.White;
+			m_MacroIndex = lvwMacro.SelectedItems[0].Index;
+			System.Windows.Forms.ListViewItem item = lvwMacro.SelectedItems[0];
+			txtMacro_Name.Text = item.SubItems[1].Text;
+			lvwMacro.Items[m_MacroIndex].BackColor = System.Drawing.Color.RoyalBlue;
+			lvwMacro.Items[m_MacroIndex].ForeColor = System.Drawing.Color.White;
 		}
 
-		private void lvwMarco_DoubleClick(System.Object sender, System.EventArgs e)
+		private void lvwMacro_DoubleClick(System.Object sender, System.EventArgs e)
 		{
-			if(lvwMarco.Items.Count <= 0 || lvwMarco.SelectedItems.Count <= 0)
+			if(lvwMacro.Items.Count <= 0 || lvwMacro.SelectedItems.Count <= 0)
 				return;
-			frmMacro frm = new frmMacro(m_ProcTask, lvwMarco.SelectedItems[0].Index);
+			frmMacro frm = new frmMacro(m_ProcTask, lvwMacro.SelectedItems[0].Index);
 			frm.ShowDialog();
 			frm.Dispose();
 			frm = null;
 		}
 
-		private string MarcoCheck(int idx, bool Append)
+		private string MacroCheck(int idx, bool Append)
 		{
 			// Reserved names are compared after ToUpper, so the match ignores case; the checks
 			// against procedure, variable, table, field and macro names compare exactly, with
 			// case.
 			string[] Rservd = {"*", "TIME", "TIMES", "DATE", "DATES", "*BARTYPE", "DEVICEID", "RECORDL", "RECORDP", "ESCAPE", "RESTART", "QUITMAC", "DNCARE", "PWROFF", "ESCP"};
 			string[] VarName = new string[15];
-			string MarcoName;
+			string MacroName;
 			for(int j=0; j<15; j++)
 			{
 				VarName[j] = Rservd[j];
 			}
-			MarcoName = txtMarco_Name.Text.Trim();
-			if(txtMarco_Name.Text.Trim() == "")
+			MacroName = txtMacro_Name.Text.Trim();
+			if(txtMacro_Name.Text.Trim() == "")
 			{
 				return "Macro Name can not be blank !!";
 			}
@@ -1812,34 +1812,34 @@ namespace WinTaskGen_Advenced_v5._4
 			{
 				// VarName holds the same 15 entries as Rservd; the loop above copies them one by
 				// one.
-				if(MarcoName.ToUpper() == VarName[j])
+				if(MacroName.ToUpper() == VarName[j])
 				{
 					return "System variable name can not be named !!";
 				}
 			}
 			for(int j=0; j<m_ProcTask.Procedure.Count; j++)
 			{
-				if(m_ProcTask.Procedure[j].ProcName.Trim() == MarcoName)
+				if(m_ProcTask.Procedure[j].ProcName.Trim() == MacroName)
 				{
 					return "Name repeated declaration with [Procedure] !!";
 				}
 			}
 			for(int j=0; j<m_ProcTask.Variable.Count; j++)
 			{
-				if(m_ProcTask.Variable[j].VarName.Trim() == MarcoName)
+				if(m_ProcTask.Variable[j].VarName.Trim() == MacroName)
 				{
 					return "Name repeated declaration with [Variable] !!";
 				}
 			}
 			for(int j=0; j<m_ProcTask.DataStruc.Count; j++)
 			{
-				if(m_ProcTask.DataStruc[j].StrucName.Trim() == MarcoName)
+				if(m_ProcTask.DataStruc[j].StrucName.Trim() == MacroName)
 				{
 					return "Name repeated declaration with [Data Table] !!";
 				}
 				for(int k2=0; k2<m_ProcTask.DataStruc[j].Fields.Count; k2++)
 				{
-					if(m_ProcTask.DataStruc[j].Fields[k2].FieldName.Trim() == MarcoName)
+					if(m_ProcTask.DataStruc[j].Fields[k2].FieldName.Trim() == MacroName)
 					{
 						return "Name repeated declaration with [Field] !!";
 					}
@@ -1851,7 +1851,7 @@ namespace WinTaskGen_Advenced_v5._4
 				// renamed (idx) is skipped, so keeping its own name is allowed.
 				if(Append || j != idx)
 				{
-					if(m_ProcTask.Macro[j].MacroName.Trim() == MarcoName)
+					if(m_ProcTask.Macro[j].MacroName.Trim() == MacroName)
 					{
 						return "Name repeated declaration with [Marco] !!";
 					}
@@ -1864,47 +1864,47 @@ namespace WinTaskGen_Advenced_v5._4
 		{
 			// Index 0 is ignored because Append is true, so the name is checked against every
 			// macro.
-			string Error = MarcoCheck(0, true);
+			string Error = MacroCheck(0, true);
 			if(Error == "")
 			{
-				int RN = lvwMarco.Items.Count + 1;
+				int RN = lvwMacro.Items.Count + 1;
 				TaskDBS._Macro Macro = new TaskDBS._Macro();
 				Macro.Initialize();
-				Macro.MacroName = txtMarco_Name.Text.Trim();
+				Macro.MacroName = txtMacro_Name.Text.Trim();
 				m_ProcTask.Macro.Add(Macro);
 				ToUpdateProcTaskInfo();
-				System.Windows.Forms.ListViewItem item = lvwMarco.Items.Add("" + RN);
-				item.SubItems.Add(txtMarco_Name.Text.Trim());
-				if(m_MarcoIndex >= 0)
+				System.Windows.Forms.ListViewItem item = lvwMacro.Items.Add("" + RN);
+				item.SubItems.Add(txtMacro_Name.Text.Trim());
+				if(m_MacroIndex >= 0)
 				{
-					lvwMarco.Items[m_MarcoIndex].BackColor = System.Drawing.Color.White;
-					lvwMarco.Items[m_MarcoIndex].ForeColor = System.Drawing.Color.Black;
+					lvwMacro.Items[m_MacroIndex].BackColor = System.Drawing.Color.White;
+					lvwMacro.Items[m_MacroIndex].ForeColor = System.Drawing.Color.Black;
 				}
-				m_MarcoIndex = item.Index;
+				m_MacroIndex = item.Index;
 				item.Selected = true;
-				if(lvwMarco.Items.Count > 0)
+				if(lvwMacro.Items.Count > 0)
 				{
 					// The parameter list is refilled with the new macro, and the typed parameter
 					// is kept only while MAC is the chosen command.
-					string MarcoName = cbxMarco.Text;
-					cbxMarco.Items.Clear();
+					string MacroName = cbxMacro.Text;
+					cbxMacro.Items.Clear();
 					for(int i=0; i<m_ProcTask.Macro.Count; i++)
 					{
-						cbxMarco.Items.Add(m_ProcTask.Macro[i].MacroName.Trim());
+						cbxMacro.Items.Add(m_ProcTask.Macro[i].MacroName.Trim());
 					}
 					if(cbxCommand.Text == "MAC")
 					{
-						cbxMarco.Text = MarcoName;
+						cbxMacro.Text = MacroName;
 					}
-					btnMarco_Modify.Enabled = true;
-					btnMarco_Delete.Enabled = true;
-					btnMarco_Edit.Enabled = true;
+					btnMacro_Modify.Enabled = true;
+					btnMacro_Delete.Enabled = true;
+					btnMacro_Edit.Enabled = true;
 				}
 			}
 			return Error;
 		}
 
-		private void btnMarco_Append_Click(System.Object sender, System.EventArgs e)
+		private void btnMacro_Append_Click(System.Object sender, System.EventArgs e)
 		{
 			string Error = AddMacro();
 			if(Error != "")
@@ -1913,17 +1913,17 @@ namespace WinTaskGen_Advenced_v5._4
 			}
 		}
 
-		private void btnMarco_Modify_Click(System.Object sender, System.EventArgs e)
+		private void btnMacro_Modify_Click(System.Object sender, System.EventArgs e)
 		{
-			if(lvwMarco.Items.Count <= 0 || lvwMarco.SelectedItems.Count <= 0)
+			if(lvwMacro.Items.Count <= 0 || lvwMacro.SelectedItems.Count <= 0)
 				return;
 			if(MessageBox.Show("Are you sure to change this marco name ?", "System Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 			{
-				int RN = lvwMarco.SelectedItems[0].Index;
-				string Error = MarcoCheck(RN, false);
+				int RN = lvwMacro.SelectedItems[0].Index;
+				string Error = MacroCheck(RN, false);
 				if(Error == "")
 				{
-					System.Windows.Forms.ListViewItem item = lvwMarco.SelectedItems[0];
+					System.Windows.Forms.ListViewItem item = lvwMacro.SelectedItems[0];
 					TaskDBS._Macro Macro = new TaskDBS._Macro();
 					string MacroName = item.SubItems[1].Text;
 					TaskDBS._ProceTaskInfo TaskInfo = new TaskDBS._ProceTaskInfo();
@@ -1942,14 +1942,14 @@ namespace WinTaskGen_Advenced_v5._4
 								if((m_ProcTask.Procedure[i].TaskInfo[j].Command == TaskDBS._ProcCommand.MAC) && m_ProcTask.Procedure[i].TaskInfo[j].Parameter == MacroName)
 								{
 									TaskInfo.Command = TaskDBS._ProcCommand.MAC;
-									TaskInfo.Parameter = txtMarco_Name.Text.Trim();
+									TaskInfo.Parameter = txtMacro_Name.Text.Trim();
 									m_ProcTask.Procedure[i].TaskInfo.RemoveAt(j);
 									m_ProcTask.Procedure[i].TaskInfo.Insert(j, TaskInfo);
 									// Only the procedure open in this dialog has rows on screen,
 									// so only its list view is updated.
 									if(m_Index == i)
 									{
-										lvwTask.Items[j].SubItems[2].Text = txtMarco_Name.Text.Trim();
+										lvwTask.Items[j].SubItems[2].Text = txtMacro_Name.Text.Trim();
 									}
 								}
 								j = j + 1;
@@ -1957,7 +1957,7 @@ namespace WinTaskGen_Advenced_v5._4
 						}
 					}
 					Macro.Initialize();
-					Macro.MacroName = txtMarco_Name.Text.Trim();
+					Macro.MacroName = txtMacro_Name.Text.Trim();
 					// The macro's steps are copied into a fresh entry that carries the new name,
 					// and this entry replaces the old one at the same index.
 					for(int i=0; i<m_ProcTask.Macro[RN].MacroInfo.Count; i++)
@@ -1971,7 +1971,7 @@ namespace WinTaskGen_Advenced_v5._4
 					m_ProcTask.Macro.RemoveAt(RN);
 					m_ProcTask.Macro.Insert(RN, Macro);
 					ToUpdateProcTaskInfo();
-					item.SubItems[1].Text = txtMarco_Name.Text.Trim();
+					item.SubItems[1].Text = txtMacro_Name.Text.Trim();
 				}
 				else
 				{
@@ -1980,14 +1980,14 @@ namespace WinTaskGen_Advenced_v5._4
 			}
 		}
 
-		private void btnMarco_Delete_Click(System.Object sender, System.EventArgs e)
+		private void btnMacro_Delete_Click(System.Object sender, System.EventArgs e)
 		{
-			if(lvwMarco.Items.Count <= 0 || lvwMarco.SelectedItems.Count <= 0)
+			if(lvwMacro.Items.Count <= 0 || lvwMacro.SelectedItems.Count <= 0)
 				return;
 			if(MessageBox.Show("Are you sure to delete this Marco ?", "System Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 			{
-				int RN = lvwMarco.SelectedItems[0].Index;
-				string MacroName = lvwMarco.SelectedItems[0].SubItems[1].Text;
+				int RN = lvwMacro.SelectedItems[0].Index;
+				string MacroName = lvwMacro.SelectedItems[0].SubItems[1].Text;
 				for(int i=0; i<m_ProcTask.Procedure.Count; i++)
 				{
 					if(m_ProcTask.Procedure[i].TaskInfo.Count > 0)
@@ -2006,40 +2006,40 @@ namespace WinTaskGen_Advenced_v5._4
 						} while(j < m_ProcTask.Procedure[i].TaskInfo.Count);
 					}
 				}
-				lvwMarco.Items.RemoveAt(RN);
+				lvwMacro.Items.RemoveAt(RN);
 				m_ProcTask.Macro.RemoveAt(RN);
 				ToUpdateProcTaskInfo();
-				if(lvwMarco.Items.Count > 0)
+				if(lvwMacro.Items.Count > 0)
 				{
-					if(RN <= lvwMarco.Items.Count - 1)
+					if(RN <= lvwMacro.Items.Count - 1)
 					{
-						m_MarcoIndex = RN;
+						m_MacroIndex = RN;
 					}
 					else
 					{
-						m_MarcoIndex = lvwMarco.Items.Count - 1;
+						m_MacroIndex = lvwMacro.Items.Count - 1;
 					}
-					lvwMarco.Items[m_MarcoIndex].Selected = true;
-					for(int i=0; i<lvwMarco.Items.Count; i++)
+					lvwMacro.Items[m_MacroIndex].Selected = true;
+					for(int i=0; i<lvwMacro.Items.Count; i++)
 					{
-						lvwMarco.Items[i].SubItems[0].Text = "" + (i + 1);
+						lvwMacro.Items[i].SubItems[0].Text = "" + (i + 1);
 					}
 				}
 				else
 				{
-					btnMarco_Modify.Enabled = false;
-					btnMarco_Delete.Enabled = false;
-					btnMarco_Edit.Enabled = false;
-					m_MarcoIndex = -1;
+					btnMacro_Modify.Enabled = false;
+					btnMacro_Delete.Enabled = false;
+					btnMacro_Edit.Enabled = false;
+					m_MacroIndex = -1;
 				}
 			}
 		}
 
-		private void btnMarco_Edit_Click(System.Object sender, System.EventArgs e)
+		private void btnMacro_Edit_Click(System.Object sender, System.EventArgs e)
 		{
-			if(lvwMarco.Items.Count <= 0 || lvwMarco.SelectedItems.Count <= 0)
+			if(lvwMacro.Items.Count <= 0 || lvwMacro.SelectedItems.Count <= 0)
 				return;
-			frmMacro frm = new frmMacro(m_ProcTask, lvwMarco.SelectedItems[0].Index);
+			frmMacro frm = new frmMacro(m_ProcTask, lvwMacro.SelectedItems[0].Index);
 			frm.ShowDialog();
 			frm.Dispose();
 			frm = null;
