@@ -34,10 +34,10 @@ namespace WinTaskGen_Advenced_v5._4
                 // by CRLF.
                 byte[] bty = (byte[])dr["TaskInfo"];
                 xStr = ByteArrayToStr(bty);
-                string[] aa = xStr.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                for (int i = 0; i < aa.Length; i++)
+                string[] parts = xStr.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                for (int i = 0; i < parts.Length; i++)
                 {
-                    xList.Add(aa[i]);
+                    xList.Add(parts[i]);
                 }
                 ConvertTSK(xList, ref ProcTask);
                 bty = (byte[])dr["TableInfo"];
@@ -150,12 +150,12 @@ namespace WinTaskGen_Advenced_v5._4
             byte[] bbty = new byte[] { };
             string xStr = "";
             bool done = true;
-            string bf0 = "";
-            string bf1 = "";
+            string line = "";
+            string column = "";
             int bsum = 0;
             //###TASK FILE
             xStr += "###TASKFILE" + "\r\n";
-            CovertToBarcodeString(ref BarStr, ProcTask.Barcode);
+            ConvertToBarcodeString(ref BarStr, ProcTask.Barcode);
             xStr += BarStr[0] + "\r\n";
             xStr += "Preamble :" + BarStr[1] + "\r\n";
             xStr += "Postamble:" + BarStr[2] + "\r\n";
@@ -164,30 +164,30 @@ namespace WinTaskGen_Advenced_v5._4
             xStr += "###VARIABLE" + "\r\n";
             for (int i = 0; i < ProcTask.Variable.Count; i++)
             {
-                bf0 = (i + 1).ToString("00") + " ";
+                line = (i + 1).ToString("00") + " ";
                 // Names are padded to 8 columns, and the other fields keep fixed widths, so the
                 // layout matches the text that ConvertTSK reads back. A trimmed value longer than
                 // its width makes new string throw, because the count would be negative.
-                bf1 = ProcTask.Variable[i].VarName.Trim() + new string(' ', 8 - ProcTask.Variable[i].VarName.Trim().Length);
-                bf0 = bf0 + bf1 + " ";
-                bf0 = bf0 + (ProcTask.Variable[i].VarType == _VariableType.String ? "C" : "N") + " ";
-                bf0 = bf0 + ProcTask.Variable[i].Length.ToString("00") + " ";
-                bf0 = bf0 + ProcTask.Variable[i].Decimal.ToString("0") + "  ";
-                bf1 = ProcTask.Variable[i].InitValue.Trim() + new string(' ', 32 - ProcTask.Variable[i].InitValue.Trim().Length);
-                bf0 += bf1;
-                xStr += bf0 + "\r\n";
+                column = ProcTask.Variable[i].VarName.Trim() + new string(' ', 8 - ProcTask.Variable[i].VarName.Trim().Length);
+                line = line + column + " ";
+                line = line + (ProcTask.Variable[i].VarType == _VariableType.String ? "C" : "N") + " ";
+                line = line + ProcTask.Variable[i].Length.ToString("00") + " ";
+                line = line + ProcTask.Variable[i].Decimal.ToString("0") + "  ";
+                column = ProcTask.Variable[i].InitValue.Trim() + new string(' ', 32 - ProcTask.Variable[i].InitValue.Trim().Length);
+                line += column;
+                xStr += line + "\r\n";
             }
 
             //###DATAFORM
             xStr += "###DATAFORM" + "\r\n";
             for (int i = 0; i < ProcTask.DataStruc.Count; i++)
             {
-                bf0 = (i + 1).ToString("00") + " ";
-                bf1 = ProcTask.DataStruc[i].StrucName.Trim() + new string(' ', 8 - ProcTask.DataStruc[i].StrucName.Trim().Length);
-                bf0 = bf0 + bf1 + " ";
-                bf0 = bf0 + ProcTask.DataStruc[i].StrucType.ToString() + " ";
-                bf0 = bf0 + ProcTask.DataStruc[i].MaxRecords.ToString("00000");
-                xStr += bf0 + "\r\n";
+                line = (i + 1).ToString("00") + " ";
+                column = ProcTask.DataStruc[i].StrucName.Trim() + new string(' ', 8 - ProcTask.DataStruc[i].StrucName.Trim().Length);
+                line = line + column + " ";
+                line = line + ProcTask.DataStruc[i].StrucType.ToString() + " ";
+                line = line + ProcTask.DataStruc[i].MaxRecords.ToString("00000");
+                xStr += line + "\r\n";
             }
 
             for (int i = 0; i < ProcTask.DataStruc.Count; i++)
@@ -197,20 +197,20 @@ namespace WinTaskGen_Advenced_v5._4
                 xStr += ProcTask.DataStruc[i].StrucName.Trim() + ".TSF" + "\r\n";
                 for (int ii = 0; ii < ProcTask.DataStruc[i].Fields.Count; ii++)
                 {
-                    bf1 = ProcTask.DataStruc[i].Fields[ii].FieldName.Trim();
-                    bf1 = bf1 + new string(' ', 8 - bf1.Length);
-                    bf0 = bf1 + " ";
-                    bf0 = bf0 + ProcTask.DataStruc[i].Fields[ii].InputMode.ToString() + " ";
-                    bf0 = bf0 + ProcTask.DataStruc[i].Fields[ii].Min.ToString("00") + " ";
-                    bf0 = bf0 + ProcTask.DataStruc[i].Fields[ii].Max.ToString("00") + " ";
-                    bf1 = ProcTask.DataStruc[i].Fields[ii].Prompt.Trim();
-                    bf1 = bf1 + new string(' ', 16 - bf1.Length);
-                    bf0 = bf0 + bf1 + " ";
-                    bf1 = ProcTask.DataStruc[i].Fields[ii].DataCheckEditing.Trim();
-                    bf1 = bf1 + new string(' ', 32 - bf1.Length);
-                    bf0 = bf0 + bf1 + " ";
-                    bf0 += ProcTask.DataStruc[i].Fields[ii].Store ? "Y" : "N";
-                    xStr += bf0 + "\r\n";
+                    column = ProcTask.DataStruc[i].Fields[ii].FieldName.Trim();
+                    column = column + new string(' ', 8 - column.Length);
+                    line = column + " ";
+                    line = line + ProcTask.DataStruc[i].Fields[ii].InputMode.ToString() + " ";
+                    line = line + ProcTask.DataStruc[i].Fields[ii].Min.ToString("00") + " ";
+                    line = line + ProcTask.DataStruc[i].Fields[ii].Max.ToString("00") + " ";
+                    column = ProcTask.DataStruc[i].Fields[ii].Prompt.Trim();
+                    column = column + new string(' ', 16 - column.Length);
+                    line = line + column + " ";
+                    column = ProcTask.DataStruc[i].Fields[ii].DataCheckEditing.Trim();
+                    column = column + new string(' ', 32 - column.Length);
+                    line = line + column + " ";
+                    line += ProcTask.DataStruc[i].Fields[ii].Store ? "Y" : "N";
+                    xStr += line + "\r\n";
                 }
             }
 
@@ -218,14 +218,14 @@ namespace WinTaskGen_Advenced_v5._4
             xStr += "###PROCDURE" + "\r\n";
             for (int i = 0; i < ProcTask.Procedure.Count; i++)
             {
-                bf0 = (i + 1).ToString("00") + " ";
-                bf1 = ProcTask.Procedure[i].ProcName.Trim() + new string(' ', 8 - ProcTask.Procedure[i].ProcName.Trim().Length);
-                bf0 = bf0 + bf1 + " ";
-                bf0 = bf0 + ProcTask.Procedure[i].UDF.ToString("0") + " ";
-                bf0 = bf0 + (ProcTask.Procedure[i].ProcedureType == _ProcedureType.Function ? "F" : "P") + " ";
-                bf1 = ProcTask.Procedure[i].Prompting.Trim() + new string(' ', 16 - ProcTask.Procedure[i].Prompting.Trim().Length);
-                bf0 += bf1;
-                xStr += bf0 + "\r\n";
+                line = (i + 1).ToString("00") + " ";
+                column = ProcTask.Procedure[i].ProcName.Trim() + new string(' ', 8 - ProcTask.Procedure[i].ProcName.Trim().Length);
+                line = line + column + " ";
+                line = line + ProcTask.Procedure[i].UDF.ToString("0") + " ";
+                line = line + (ProcTask.Procedure[i].ProcedureType == _ProcedureType.Function ? "F" : "P") + " ";
+                column = ProcTask.Procedure[i].Prompting.Trim() + new string(' ', 16 - ProcTask.Procedure[i].Prompting.Trim().Length);
+                line += column;
+                xStr += line + "\r\n";
             }
             for (int i = 0; i < ProcTask.Procedure.Count; i++)
             {
@@ -233,11 +233,11 @@ namespace WinTaskGen_Advenced_v5._4
                 xStr += ProcTask.Procedure[i].ProcName.Trim() + ".TSP" + "\r\n";
                 for (int ii = 0; ii < ProcTask.Procedure[i].TaskInfo.Count; ii++)
                 {
-                    bf0 = (ii + 1).ToString("00") + " ";
-                    bf0 = bf0 + ProcTask.Procedure[i].TaskInfo[ii].Command.ToString() + " ";
-                    bf1 = ProcTask.Procedure[i].TaskInfo[ii].Parameter.Trim() + new string(' ', 8 - ProcTask.Procedure[i].TaskInfo[ii].Parameter.Trim().Length);
-                    bf0 += bf1;
-                    xStr += bf0 + "\r\n";
+                    line = (ii + 1).ToString("00") + " ";
+                    line = line + ProcTask.Procedure[i].TaskInfo[ii].Command.ToString() + " ";
+                    column = ProcTask.Procedure[i].TaskInfo[ii].Parameter.Trim() + new string(' ', 8 - ProcTask.Procedure[i].TaskInfo[ii].Parameter.Trim().Length);
+                    line += column;
+                    xStr += line + "\r\n";
                 }
             }
             //###MACRO File
@@ -247,13 +247,13 @@ namespace WinTaskGen_Advenced_v5._4
                 xStr += ProcTask.Macro[i].MacroName.Trim() + ".MAC" + "\r\n";
                 for (int ii = 0; ii < ProcTask.Macro[i].MacroInfo.Count; ii++)
                 {
-                    bf0 = (ii + 1).ToString("00") + " ";
-                    bf0 = bf0 + ProcTask.Macro[i].MacroInfo[ii].Command.ToString() + " ";
-                    bf1 = ProcTask.Macro[i].MacroInfo[ii].Operand1.Trim() + new string(' ', 18 - ProcTask.Macro[i].MacroInfo[ii].Operand1.Trim().Length);
-                    bf0 = bf0 + bf1 + " ";
-                    bf1 = ProcTask.Macro[i].MacroInfo[ii].Operand2.Trim() + new string(' ', 18 - ProcTask.Macro[i].MacroInfo[ii].Operand2.Trim().Length);
-                    bf0 += bf1;
-                    xStr += bf0 + "\r\n";
+                    line = (ii + 1).ToString("00") + " ";
+                    line = line + ProcTask.Macro[i].MacroInfo[ii].Command.ToString() + " ";
+                    column = ProcTask.Macro[i].MacroInfo[ii].Operand1.Trim() + new string(' ', 18 - ProcTask.Macro[i].MacroInfo[ii].Operand1.Trim().Length);
+                    line = line + column + " ";
+                    column = ProcTask.Macro[i].MacroInfo[ii].Operand2.Trim() + new string(' ', 18 - ProcTask.Macro[i].MacroInfo[ii].Operand2.Trim().Length);
+                    line += column;
+                    xStr += line + "\r\n";
                 }
             }
             //Save bty

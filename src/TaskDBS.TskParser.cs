@@ -8,7 +8,7 @@ namespace WinTaskGen_Advenced_v5._4
     {
         /// <summary>
         /// Decodes a 36-character symbology setting line into BarcodeInfo. It is the inverse of
-        /// CovertToBarcodeString: character 0 and character 35 are not read, and characters 1-34
+        /// ConvertToBarcodeString: character 0 and character 35 are not read, and characters 1-34
         /// hold 17 two-character hex-like pairs. It always returns true, so a malformed line here
         /// never stops ConvertTSK.
         /// </summary>
@@ -212,9 +212,9 @@ namespace WinTaskGen_Advenced_v5._4
         /// Declares a data form: columns 3-10 name, column 12 type D or T, 14-18 max records. Fields
         /// for it come later from the FORMFILE section and are matched by this trimmed name.
         /// </summary>
-        private bool AnalysisDataForm(string Variable,ref _ProcTask ProcTask)
+        private bool AnalysisDataForm(string Line,ref _ProcTask ProcTask)
         {
-            string stmp = Variable;
+            string stmp = Line;
             bool Result = true;
             _DataStruc stDataStru = new _DataStruc();
 
@@ -262,12 +262,12 @@ namespace WinTaskGen_Advenced_v5._4
         }
 
         /// <summary>
-        /// Adds one field line to the data form named DataFrom. When no form has that exact,
+        /// Adds one field line to the data form named DataForm. When no form has that exact,
         /// case-sensitive name, nothing is added and the method returns true.
         /// </summary>
-        private bool AnalysisFormFile(string DataFrom, string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisFormFile(string DataForm, string Line, ref _ProcTask ProcTask)
         {
-            string stmp = Variable;
+            string stmp = Line;
             bool Result = true;
             _Fields stFields = new _Fields();
 
@@ -286,7 +286,7 @@ namespace WinTaskGen_Advenced_v5._4
 
             for (int i = 0; i < ProcTask.DataStruc.Count; i++)
             {
-                if (ProcTask.DataStruc[i].StrucName == DataFrom)
+                if (ProcTask.DataStruc[i].StrucName == DataForm)
                 {
                     sSplit[0] = stmp.Substring(0, 8);
                     sSplit[1] = stmp.Substring(9, 1);
@@ -372,9 +372,9 @@ namespace WinTaskGen_Advenced_v5._4
         /// Declares a procedure: 3-10 name, 12 single-digit UDF, 14 type P/F, 16-31 prompt. Its
         /// command lines are attached later in the PROCFILE section by name.
         /// </summary>
-        private bool AnalysisProcedure(string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisProcedure(string Line, ref _ProcTask ProcTask)
         {
-            string stmp = Variable;
+            string stmp = Line;
             bool Result = true;
             _ProceInfo stProceInfo = new _ProceInfo();
 
@@ -440,9 +440,9 @@ namespace WinTaskGen_Advenced_v5._4
         /// That procedure must already have been declared in the PROCDURE section; otherwise the
         /// line is dropped and the result is true.
         /// </summary>
-        private bool AnalysisProcedureFile(string ProcFile,string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisProcedureFile(string ProcFile,string Line, ref _ProcTask ProcTask)
         {
-            string stmp = Variable;
+            string stmp = Line;
             bool Result = true;
             _ProceTaskInfo stProceTaskInfo = new _ProceTaskInfo();
             _ProcCommand stProcCommand = _ProcCommand.MAC;
@@ -501,9 +501,9 @@ namespace WinTaskGen_Advenced_v5._4
         /// Adds one macro line (3-5 command, 7-24 operand 1, 26-43 operand 2) to the macro named
         /// Mac. The macro entry itself is created by its ".MAC" header line in ConvertTSK.
         /// </summary>
-        private bool AnalysisMacro(string Mac,string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisMacro(string Mac,string Line, ref _ProcTask ProcTask)
         {
-            string stmp = Variable;
+            string stmp = Line;
             bool Result = true;
             _MacroInfo stMacroInfo = new _MacroInfo();
             _MacroCommand stMacroCommand = _MacroCommand.ADD;
@@ -733,7 +733,7 @@ namespace WinTaskGen_Advenced_v5._4
         /// replaces SourceInfo with exactly three entries: the setting string, the preamble and the
         /// postamble.
         /// </summary>
-        private void CovertToBarcodeString(ref List<string> SourceInfo, _BarcodeInfo xBarcodeInfo)
+        private void ConvertToBarcodeString(ref List<string> SourceInfo, _BarcodeInfo xBarcodeInfo)
         {
             string stemp = "0";
             byte[] stempbyte=new byte[34];

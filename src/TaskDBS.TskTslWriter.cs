@@ -31,7 +31,7 @@ namespace WinTaskGen_Advenced_v5._4
             txtTSK.Add(@"###TASKFILE");
             // The converter fills the list with the barcode line, preamble and postamble in slots
             // 0 to 2. The same list is cleared later and reused for labels.
-            this.CovertToBarcodeString(ref txtLBL, ProcTask.Barcode);
+            this.ConvertToBarcodeString(ref txtLBL, ProcTask.Barcode);
             txtTSK.Add(txtLBL[0]);
             txtTSK.Add("Preamble :"+txtLBL[1]);
             txtTSK.Add("Postamble:"+txtLBL[2]);
@@ -235,7 +235,7 @@ namespace WinTaskGen_Advenced_v5._4
                             {
                                 cmd = int.Parse(ProcTask.Macro[i].MacroInfo[k].Operand2);
 
-                                int g = 0;
+                                int target = 0;
                                 if (cmd > 0 && cmd <= ProcTask.Macro[i].MacroInfo.Count)
                                 {
                                     // A jump onto a label moves to the command after it. Every LBL
@@ -245,21 +245,21 @@ namespace WinTaskGen_Advenced_v5._4
                                     if (ProcTask.Macro[i].MacroInfo[cmd - 1].Command == _MacroCommand.LBL)
                                         cmd = cmd + 1;
 
-                                    g = cmd;
+                                    target = cmd;
                                     for (j = 0; j < cmd && j < ProcTask.Macro[i].MacroInfo.Count; j++)
                                     {
                                         if (ProcTask.Macro[i].MacroInfo[j].Command == _MacroCommand.LBL)
-                                            g = g - 1;
+                                            target = target - 1;
                                     }
                                 }
                                 else
                                 {
                                     // Positions outside the macro are written unchanged.
-                                    g = cmd;
+                                    target = cmd;
                                 }
 
-                                txtTemp += g.ToString().Trim();
-                                txtTemp += new string(' ', 18 - g.ToString().Trim().Length);
+                                txtTemp += target.ToString().Trim();
+                                txtTemp += new string(' ', 18 - target.ToString().Trim().Length);
                             }
                             else
                             {
@@ -451,7 +451,7 @@ namespace WinTaskGen_Advenced_v5._4
                     {
                         _TslCommand sCmd = new _TslCommand();
 
-                        sCmd.Initilize();
+                        sCmd.Initialize();
                         sCmd.idx = k + 1;
                         sCmd.CmdType = "M";
                         sCmd.Cmd = ProcTask.Macro[i].MacroInfo[k].Command.ToString();
@@ -504,7 +504,7 @@ namespace WinTaskGen_Advenced_v5._4
                         }
 
                         _TslCommand sCmd = new _TslCommand();
-                        sCmd.Initilize();
+                        sCmd.Initialize();
                         sCmd.Cmd = cmd[i].Cmd;
                         sCmd.CmdType = cmd[i].CmdType;
                         sCmd.idx = cmd[i].idx;
@@ -524,7 +524,7 @@ namespace WinTaskGen_Advenced_v5._4
                             if (label[k].Lbl.Trim() == cmd[i].Operand[1].Trim())
                             {
                                 _TslCommand sCmd = new _TslCommand();
-                                sCmd.Initilize();
+                                sCmd.Initialize();
                                 sCmd.Cmd = cmd[i].Cmd;
                                 sCmd.CmdType = cmd[i].CmdType;
                                 sCmd.idx = cmd[i].idx;
@@ -559,7 +559,7 @@ namespace WinTaskGen_Advenced_v5._4
             for (int i = 0; i < cmd.Count; i++)
             {
                 _TslCommand sCmd = new _TslCommand();
-                sCmd.Initilize();
+                sCmd.Initialize();
                 sCmd.Cmd = cmd[i].Cmd;
                 sCmd.CmdType = cmd[i].CmdType;
                 // After labels are removed, idx is renumbered 1..n so it agrees with the resolved
@@ -582,7 +582,7 @@ namespace WinTaskGen_Advenced_v5._4
             for (int m = 0; m < ProcTask.Procedure[ProcNo].TaskInfo.Count; m++)
             {
                 _TslCommand sCmd = new _TslCommand();
-                sCmd.Initilize();
+                sCmd.Initialize();
                 sCmd.Cmd = ProcTask.Procedure[ProcNo].TaskInfo[m].Command.ToString();
                 sCmd.idx = m + 1;
                 sCmd.CmdType = (ProcTask.Procedure[ProcNo].ProcedureType == _ProcedureType.Function ? "F" : "P");
@@ -611,7 +611,7 @@ namespace WinTaskGen_Advenced_v5._4
             {
                 _TslCommand sCmd = new _TslCommand();
                 bool boDefined = true;
-                sCmd.Initilize();
+                sCmd.Initialize();
 
                 sCmd.idx = TSL[i].idx;
                 sCmd.Cmd = TSL[i].Cmd;
@@ -857,7 +857,7 @@ namespace WinTaskGen_Advenced_v5._4
             List<string> txtTSL = new List<string>();
 
             txtTSL.Add(@"###TASKFILE");
-            this.CovertToBarcodeString(ref txtTemp, ProcTask.Barcode);
+            this.ConvertToBarcodeString(ref txtTemp, ProcTask.Barcode);
             txtTSL.Add(txtTemp[0]);
             txtTSL.Add("Preamble :" + txtTemp[1]);
             txtTSL.Add("Postamble:" + txtTemp[2]);

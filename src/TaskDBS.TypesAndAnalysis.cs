@@ -250,7 +250,7 @@ namespace WinTaskGen_Advenced_v5._4 {
             /// Fills every slot with an empty string, including in arrays that already existed, so
             /// no stale values remain from earlier use.
             /// </summary>
-            public void Initilize() {
+            public void Initialize() {
                 if (this.Operand == null) this.Operand = new string[2];
                 if (this.Symbol == null) this.Symbol = new string[5];
                 // One loop fills both arrays. The i < 2 guard keeps writes inside the 2-slot

@@ -149,7 +149,7 @@ namespace WinTaskGen_Advenced_v5._4
         private void cbxComport_MouseDown(object sender, MouseEventArgs e)
         {
             List<string> portnames = new List<string>();
-            bool IsFirst = false;
+            bool IsFound = false;
             string sTmp = "";
             m_TaskGen.GetSerialPortNames(ref portnames);
             if (portnames.Count > 0)
@@ -166,12 +166,12 @@ namespace WinTaskGen_Advenced_v5._4
                 {
                     if (portnames[j] == sTmp)
                     {
-                        IsFirst = true;
+                        IsFound = true;
                         break;
                     }
                 }
 
-                if (!IsFirst)
+                if (!IsFound)
                 {
                     cbxComport.Text = portnames[0].Trim();
                 }

@@ -35,8 +35,8 @@ namespace WinTaskGen_Advenced_v5._4
                              Properties.Resources.EAN5,Properties.Resources.EAN5 };
             // Indexed by the selected index of cbxProc_Coda_STSP, so that combo may hold at most
             // five items, in the same order as these values.
-            byte[] CoadbSTSP = { 6, 7, 8, 9, 10 };
-            bool pAcion = true;
+            byte[] CodabarSTSP = { 6, 7, 8, 9, 10 };
+            bool pAction = true;
 
             // Set while the form fills the combos from stored values; returning here stops those
             // programmatic changes from being written back into the task.
@@ -59,7 +59,7 @@ namespace WinTaskGen_Advenced_v5._4
                     pcxProc_UPCE.BackgroundImage = pImg[iid];
                     break;
                 case "cbxProc_Coda_STSP":
-                    m_ProcTask.Barcode.BarCodeSetting.CODABARInfo.STSP = CoadbSTSP[iid];
+                    m_ProcTask.Barcode.BarCodeSetting.CODABARInfo.STSP = CodabarSTSP[iid];
                     break;
                 case "cbxProc_ITF25_Min":
                     // Byte.Parse on the combo text, so every item in the length combos must be a
@@ -76,12 +76,12 @@ namespace WinTaskGen_Advenced_v5._4
                     m_ProcTask.Barcode.BarCodeSetting.CPC25Info.CPC25Max = Byte.Parse(cbx.Text);
                     break;
                 default:
-                    pAcion = false;
+                    pAction = false;
                     break;
             }
             // Only the handled combos refresh the task view; any other sender leaves the task
             // untouched.
-            if (pAcion) ToUpdateProcTaskInfo();
+            if (pAction) ToUpdateProcTaskInfo();
 
         }
 
@@ -638,7 +638,7 @@ namespace WinTaskGen_Advenced_v5._4
             // Auto power off labels. Z-107 and Z-117 use items 0–4, all other devices use items
             // 5–8. The combo index, with 0 = Disable, is the value sent to the terminal.
             string[] BootDelay = { "1 mins", "3 mins", "5 mins", "10 mins", "30 mins", "10 mins", "15 mins", "20 mins", "30 mins" };
-            int ifit = 5, ifto = 8; //list-items (ifrom,ifto)
+            int ifrom = 5, ifto = 8; //list-items (ifrom,ifto)
 
             IsChangeValue = true;
             cbxFormName.Items.Clear();
@@ -676,12 +676,12 @@ namespace WinTaskGen_Advenced_v5._4
             {
                 if ((m_devInfo.DeviceName.Substring(0, 5) == "Z-107") || (m_devInfo.DeviceName.Substring(0, 5) == "Z-117"))
                 {
-                    ifit = 0;
+                    ifrom = 0;
                     ifto = 4;
                 }
             }
             cbxAutoPowerOff.Items.Add("Disable");
-            for (int i = ifit; i <= ifto; i++) cbxAutoPowerOff.Items.Add(BootDelay[i]);
+            for (int i = ifrom; i <= ifto; i++) cbxAutoPowerOff.Items.Add(BootDelay[i]);
 
             // A stored value past the end of the list falls back to Disable, so an unknown code
             // cannot throw.
