@@ -441,7 +441,7 @@ namespace WinTaskGen_Advenced_v5._4
                 default:
                     // The check is driven by Operand2's type. An Operand2 that is not a variable
                     // falls through to the final error.
-                    switch ((GetVariableType(ProcTask, Operand[1])))
+                    switch (GetVariableType(ProcTask, Operand[1]))
                     {
 
                         case "String":
@@ -617,7 +617,7 @@ namespace WinTaskGen_Advenced_v5._4
             }
             // From here the check depends on Operand1's type. When Operand1 is not a variable, the
             // code below uses Operand2's type instead.
-            switch ((GetVariableType(ProcTask, Operand[0])))
+            switch (GetVariableType(ProcTask, Operand[0]))
             {
                 case "String":
                     vt = (GetVariableType(ProcTask, Operand[1]));

@@ -30,13 +30,13 @@ namespace WinTaskGen_Advenced_v5._4
                 }
                 for (i = 1; i < fd.FileNames.Length; i++)
                 {
-                    files.Add((fd.FileNames[i]));
+                    files.Add(fd.FileNames[i]);
                 }
-                files.Add((fd.FileNames[0]));
+                files.Add(fd.FileNames[0]);
                 for (int k = 0; k < files.Count; k++)
                 {
                     TaskDBS._ProcTask task = new TaskDBS._ProcTask();
-                    FileInfo fi = new FileInfo((files[k]));
+                    FileInfo fi = new FileInfo(files[k]);
                     string fname = fi.Name;
                     bool result = false;
                     i = fname.LastIndexOf(".");
@@ -44,8 +44,8 @@ namespace WinTaskGen_Advenced_v5._4
                     {
                         fname = fname.Substring(0, i);
                     }
-                    db.ProcTaskFromFile((files[k]), ref task);
-                    task.SerNo = db.HasProcTaskExist(m_DevFile, (fname));
+                    db.ProcTaskFromFile(files[k], ref task);
+                    task.SerNo = db.HasProcTaskExist(m_DevFile, fname);
                     if (task.SerNo != -1)
                     {
                         if (System.Windows.Forms.MessageBox.Show("The specified procedure task name [" + fname + "] already exists, overwrite it ?", "System Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
@@ -64,20 +64,20 @@ namespace WinTaskGen_Advenced_v5._4
                     }
                     else
                     {
-                        task.SerNo = db.AppendProcTask(m_DevFile, (task.ProjName), (task.AccessTime));
+                        task.SerNo = db.AppendProcTask(m_DevFile, task.ProjName, task.AccessTime);
                         db.UpdateProceTask(m_DevFile, task);
                         result = true;
                     }
                     fi = null;
                     if (result == true)
                     {
-                        ListViewItem mlv = lvwProc.Items.Add((lvwProc.Items.Count + 1).ToString());
-                        mlv.SubItems.Add(task.ProjName);
-                        mlv.SubItems.Add(task.AccessTime.ToString("yyyy/MM/dd HH:mm:ss"));
-                        mlv.SubItems.Add(task.SerNo.ToString());
+                        ListViewItem item = lvwProc.Items.Add((lvwProc.Items.Count + 1).ToString());
+                        item.SubItems.Add(task.ProjName);
+                        item.SubItems.Add(task.AccessTime.ToString("yyyy/MM/dd HH:mm:ss"));
+                        item.SubItems.Add(task.SerNo.ToString());
                         lvwProc.Refresh();
-                        mlv.EnsureVisible();
-                        mlv.Selected = true;
+                        item.EnsureVisible();
+                        item.Selected = true;
                     }
                 }
             }
@@ -178,7 +178,7 @@ namespace WinTaskGen_Advenced_v5._4
                 string pn = txtProc_ProjName.Text.Trim();
                 DateTime atime = DateTime.Now;
                 int result = -1;
-                result = db.ChangeProcTaskName(m_DevFile, (pn), (atime), sn);
+                result = db.ChangeProcTaskName(m_DevFile, pn, atime, sn);
                 if (result == 0)
                 {
                     m_ProcTask.ProjName = pn;
@@ -508,7 +508,7 @@ namespace WinTaskGen_Advenced_v5._4
             {
                 return;
             }
-            frmTask SettingForm = new frmTask(m_ProcTask, (this.lvwProcedure.SelectedItems[0].Index));
+            frmTask SettingForm = new frmTask(m_ProcTask, this.lvwProcedure.SelectedItems[0].Index);
             SettingForm.ShowDialog();
             SettingForm = null;
         }
@@ -523,7 +523,7 @@ namespace WinTaskGen_Advenced_v5._4
             {
                 return;
             }
-            frmTask SettingForm = new frmTask(m_ProcTask, (this.lvwProcedure.SelectedItems[0].Index));
+            frmTask SettingForm = new frmTask(m_ProcTask, this.lvwProcedure.SelectedItems[0].Index);
             SettingForm.ShowDialog();
             SettingForm = null;
         }
